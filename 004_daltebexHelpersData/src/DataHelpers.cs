@@ -1,0 +1,55 @@
+using System;
+using System.Globalization;
+using daltebex.Helpers.Misc;
+
+namespace daltebex.Helpers.Data
+{
+    /// <summary>
+    /// Various routines in support of data services...
+    /// </summary>
+    public static class DataHelpers
+    {
+        /// <summary>
+        /// Parse compact notation for file size like "10 MB"...
+        /// </summary>
+        /// <param name="dbSizeStr">Compact notation for file size like "10 MB"</param>
+        /// <returns>The parsed number of bytes</returns>
+        public static Int64 ParseDbFileSize(string dbSizeStr)
+        {
+            // "unlimited" in any letter case maps to Int64.MaxValue. A null argument throws
+            // NullReferenceException, and input shorter than 3 characters makes Substring throw.
+            if (dbSizeStr.ToLower() == "unlimited")
+                return Int64.MaxValue;
+
+            ByteDimensions bandUnits = ByteDimensions.B;
+            // The last two characters choose the unit. Any other ending leaves the unit as bytes,
+            // and this still cuts 3 characters from the end.
+            switch (dbSizeStr.Substring(dbSizeStr.Length - 2, 2).ToLower())
+            {
+                case "kb":
+                    {
+                        bandUnits = ByteDimensions.KB;
+                        break;
+                    }
+
+                case "mb":
+                    {
+                        bandUnits = ByteDimensions.MB;
+                        break;
+                    }
+
+                case "gb":
+                    {
+                        bandUnits = ByteDimensions.GB;
+                        break;
+                    }
+            }
+
+            return
+                (Int64)
+                ByteConverter.Convert
+                (Decimal.Parse (dbSizeStr.Substring (0, dbSizeStr.Length - 3),
+                                CultureInfo.GetCultureInfo ("en-us")), bandUnits, ByteDimensions.B);
+        }
+    }
+}
