@@ -8,6 +8,7 @@ namespace daltebex.MsgX {
         private static System.Resources.ResourceManager resourceMan;
 
         private static System.Globalization.CultureInfo resourceCulture;
+        private static System.Globalization.CultureInfo d { get { return resourceCulture; } }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static System.Resources.ResourceManager ResourceManager {
