@@ -5,6 +5,15 @@ namespace daltebex.CommonX.CountryParser
 {
     public class CountryComparer
     {
+        public CountryComparer(decimal replaceCost, decimal insertCost, decimal deleteCost, decimal sequenceCost, decimal statusMultiplier)
+        {
+            _ReplaceCost = replaceCost;
+            _InsertCost = insertCost;
+            _DeleteCost = deleteCost;
+            _SequenceCost = sequenceCost;
+            _StatusMultiplier = statusMultiplier;
+        }
+
         private decimal _ReplaceCost;
 
         public decimal ReplaceCost

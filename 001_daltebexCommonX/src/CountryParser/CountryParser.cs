@@ -13,6 +13,11 @@ namespace daltebex.CommonX.CountryParser
         readonly List<Country> _Countries;
         public List<Country> Countries { get { return _Countries; } }
 
+        public CountryParser(List<Country> countries)
+        {
+            _Countries = countries;
+        }
+
         /// <summary>
         /// Compares the country name with the country names of all the currently available country tuples and returns the closest match
         /// </summary>

@@ -170,6 +170,13 @@ namespace daltebex.CommonX.ProductManager
             string m_name;
             string m_abbr;
             string m_rmFileName;
+            public Product(ProductIDs id, string name, string abbr, string rmFileName)
+            {
+                m_id = id;
+                m_name = name;
+                m_abbr = abbr;
+                m_rmFileName = rmFileName;
+            }
             public ProductIDs ID
             {
                 get { return m_id; }

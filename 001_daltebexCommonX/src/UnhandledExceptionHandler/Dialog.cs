@@ -113,6 +113,7 @@ namespace daltebex.CommonX.UnhandledExceptionHandler
 		protected void activeclass_conversionconstructor_3_V2(Exception exception, String appName, bool showDetails)
 		{
 			mException = exception;
+			mReport = exception.ToString();
 			mAppName = appName;
 			this.mShowDetails = showDetails;
 		}
