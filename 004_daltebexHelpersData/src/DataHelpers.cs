@@ -17,18 +17,19 @@ namespace daltebex.Helpers.Data
         public static Int64 ParseDbFileSize(string dbSizeStr)
         {
             // "unlimited" in any letter case maps to Int64.MaxValue. A null argument throws
-            // NullReferenceException, and input shorter than 3 characters makes Substring throw.
+            // NullReferenceException, and input shorter than 2 characters makes Substring throw.
             if (dbSizeStr.ToLower() == "unlimited")
                 return Int64.MaxValue;
 
             ByteDimensions bandUnits = ByteDimensions.B;
-            // The last two characters choose the unit. Any other ending leaves the unit as bytes,
-            // and this still cuts 3 characters from the end.
+            // The last two characters choose the unit, such as " B" for a plain byte count. Any
+            // other ending leaves the unit as bytes. The number is the text before those two
+            // characters; a space left after it is allowed by the parse.
             switch (dbSizeStr.Substring(dbSizeStr.Length - 2, 2).ToLower())
             {
                 case "kb":
                     {
-                        bandUnits = ByteDimensions.KB;
+                        bandUnits = ByteDimensions.kB;
                         break;
                     }
 
@@ -48,7 +49,7 @@ namespace daltebex.Helpers.Data
             return
                 (Int64)
                 ByteConverter.Convert
-                (Decimal.Parse (dbSizeStr.Substring (0, dbSizeStr.Length - 3),
+                (Decimal.Parse (dbSizeStr.Substring (0, dbSizeStr.Length - 2),
                                 CultureInfo.GetCultureInfo ("en-us")), bandUnits, ByteDimensions.B);
         }
     }

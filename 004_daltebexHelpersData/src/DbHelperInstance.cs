@@ -1330,7 +1330,7 @@ EXEC sp_spaceused;
                                             result.IsExpress = reader.GetInt32(i) == 1;
                                             // The 10 GB limit is set whenever the IsExpress column
                                             // is read, including on editions that are not Express.
-                                            result.DbFileSizeLimit = (long)ByteConverter.Convert(10, ByteDimensions.Gigabytes, ByteDimensions.Bytes); //express
+                                            result.DbFileSizeLimit = (long)ByteConverter.Convert(10, ByteDimensions.GB, ByteDimensions.B); //express
                                         }
                                         break;
                                     case 1: // db_size
@@ -1381,11 +1381,11 @@ EXEC sp_spaceused;
             DbSizeInfo info = GetDbSizeInfo(connectionString, dbName);
             // Checks free space on the .mdf files only, and tests the tighter limit first so that
             // a file under both limits reports UnableToPerformFunction and not Warning.
-            if (info.Files.FirstOrDefault(p => p.FilePath.EndsWith(".mdf") && p.AvailableSize < ByteConverter.Convert(8192, ByteDimensions.Kilobytes, ByteDimensions.Bytes)) != null)
+            if (info.Files.FirstOrDefault(p => p.FilePath.EndsWith(".mdf") && p.AvailableSize < ByteConverter.Convert(8192, ByteDimensions.kB, ByteDimensions.B)) != null)
             {
                 return CommonX.Enumerations.DBSizeLevels.UnableToPerformFunction;
             }
-            else if (info.Files.FirstOrDefault(p => p.FilePath.EndsWith(".mdf") && p.AvailableSize < ByteConverter.Convert(2, ByteDimensions.Gigabytes, ByteDimensions.Bytes)) != null)
+            else if (info.Files.FirstOrDefault(p => p.FilePath.EndsWith(".mdf") && p.AvailableSize < ByteConverter.Convert(2, ByteDimensions.GB, ByteDimensions.B)) != null)
             {
                 return CommonX.Enumerations.DBSizeLevels.Warning;
             }
@@ -1395,11 +1395,11 @@ EXEC sp_spaceused;
         public daltebex.CommonX.Enumerations.DBSizeLevels IsDatabaseFileSizeLimitOverflow(string dbName)
         {
             DbSizeInfo info = GetDbSizeInfo(dbName);
-            if (info.Files.FirstOrDefault(p => p.FilePath.EndsWith(".mdf") && p.AvailableSize < ByteConverter.Convert(8192, ByteDimensions.Kilobytes, ByteDimensions.Bytes)) != null)
+            if (info.Files.FirstOrDefault(p => p.FilePath.EndsWith(".mdf") && p.AvailableSize < ByteConverter.Convert(8192, ByteDimensions.kB, ByteDimensions.B)) != null)
             {
                 return CommonX.Enumerations.DBSizeLevels.UnableToPerformFunction;
             }
-            else if (info.Files.FirstOrDefault(p => p.FilePath.EndsWith(".mdf") && p.AvailableSize < ByteConverter.Convert(2, ByteDimensions.Gigabytes, ByteDimensions.Bytes)) != null)
+            else if (info.Files.FirstOrDefault(p => p.FilePath.EndsWith(".mdf") && p.AvailableSize < ByteConverter.Convert(2, ByteDimensions.GB, ByteDimensions.B)) != null)
             {
                 return CommonX.Enumerations.DBSizeLevels.Warning;
             }
@@ -1420,11 +1420,11 @@ EXEC sp_spaceused;
             // Thresholds: under 8192 KB (8,388,608 bytes, assuming 1024-based units) is
             // UnableToPerformFunction; under 2 GB (2,147,483,648 bytes) is Warning; anything else
             // is Ok.
-            if (size < ByteConverter.Convert(8192, ByteDimensions.Kilobytes, ByteDimensions.Bytes))
+            if (size < ByteConverter.Convert(8192, ByteDimensions.kB, ByteDimensions.B))
             {
                 return CommonX.Enumerations.DBSizeLevels.UnableToPerformFunction;
             }
-            if (size < ByteConverter.Convert(2, ByteDimensions.Gigabytes, ByteDimensions.Bytes))
+            if (size < ByteConverter.Convert(2, ByteDimensions.GB, ByteDimensions.B))
             {
                 return CommonX.Enumerations.DBSizeLevels.Warning;
             }
