@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
 using System.IO;
 
 namespace daltebex.Helpers.Misc
@@ -31,6 +34,40 @@ namespace daltebex.Helpers.Misc
                 message = "Specifed folder does not exist";
                 return false;
             }
+            // Each page is rendered by MuPDF's own command-line tool into name-1.png, name-2.png
+            // and so on, beside the PDF when no folder is given.
+            string folder = outputFolder ?? Path.GetDirectoryName(Path.GetFullPath(pdfFile));
+            string baseName = Path.Combine(folder, Path.GetFileNameWithoutExtension(pdfFile) + "-");
+            try
+            {
+                var startInfo = new ProcessStartInfo("mutool", "draw -o \"" + baseName + "%d.png\" \"" + pdfFile + "\"")
+                {
+                    UseShellExecute = false,
+                    RedirectStandardError = true,
+                    CreateNoWindow = true
+                };
+                using (Process process = Process.Start(startInfo))
+                {
+                    string output = process.StandardError.ReadToEnd();
+                    process.WaitForExit();
+                    if (process.ExitCode != 0)
+                    {
+                        message = output.Trim();
+                        return false;
+                    }
+                }
+            }
+            catch (Win32Exception ex)
+            {
+                message = ex.Message;
+                return false;
+            }
+            var files = new List<string>();
+            for (int page = 1; File.Exists(baseName + page + ".png"); page++)
+            {
+                files.Add(baseName + page + ".png");
+            }
+            pngFiles = files.ToArray();
             return true;
         }
     }
