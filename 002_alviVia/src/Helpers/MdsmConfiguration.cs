@@ -67,7 +67,7 @@ namespace alviVia.Helpers
             dbWatcherTimer.Stop();
             try
             {
-                using (SqlConnection conn = Helpers.IocContainer.Get<SqlConnection>("wbdb"))
+                using (SqlConnection conn = IocContainer.Get<SqlConnection>("wbdb"))
                 {
                     conn.Open();
                     SqlCommand Command = new SqlCommand("SELECT TOP 1 [UNCDATMAILExport], [ConfigName], [IsMailDropConfig], [IsActive] FROM [wbdb].[dbo].[MDSMConfigStatus] WHERE [MDSMConfigStatusID] = @ConfigurationId", conn);

@@ -14,5 +14,16 @@ namespace alviVia.Properties {
                 return defaultInstance;
             }
         }
+        
+        /// <summary>
+        /// The id of the MDSM configuration whose target folder receives the dropped files.
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
+        public long ConfigurationId {
+            get {
+                return ((long)(this["ConfigurationId"]));
+            }
+        }
     }
 }
