@@ -4,7 +4,8 @@ using System.Diagnostics;
 namespace daltebex.Helpers.Misc
 {
     /// <summary>
-    /// Trace logging: one line per message, built by BuildLogMsg.
+    /// Trace logging. WriteTraceMessage writes one trace line; BuildLogMsg makes one line naming
+    /// the type, the method and the message.
     /// </summary>
     public static class Log
     {
