@@ -146,6 +146,12 @@ namespace daltebex.Tests
 
             Assert.True(reader.ExportUnusedFields());
             Assert.Equal(new[] { "NOTE,3,Character,5" }, File.ReadAllLines(Path.Combine(folder, "UnusedFields.csv")));
+
+            var menu = new DBaseReader();
+            Assert.True(menu.OpenDBaseDBF(WriteDbf("menu.dbf", new[] { "ITEM", "SIZE" }, new[] { 12, 8 }, new[] { " ", "Fish & Chips", "12\" tray" })));
+            Assert.Equal("\"Fish & Chips\",\"12\"\" tray\"", File.ReadAllLines(menu.ExportData(DBaseReader.ExportType.CSV, output))[1]);
+            var item = XElement.Load(menu.ExportData(DBaseReader.ExportType.XML, output)).Element("record");
+            Assert.Equal(new[] { "Fish & Chips", "12\" tray" }, new[] { item.Element("ITEM").Value, item.Element("SIZE").Value });
         }
 
         [Fact]
@@ -223,6 +229,8 @@ namespace daltebex.Tests
 
             string json = Serialization.JsonSerialize(parcel);
             Assert.Equal(3, Serialization.JsonDeserialize<Parcel>(json).Count);
+
+            Assert.Equal("crate", Serialization.XmlDeserialize<Parcel>("<Crate><Name>crate</Name></Crate>", "Crate").Name);
         }
 
         [Fact]
@@ -281,6 +289,14 @@ namespace daltebex.Tests
             Assert.Equal("wbDB", helper.GetSQLConnectionStringBuilder(null).InitialCatalog);
             Assert.Equal("cat", helper.GetSQLConnectionStringBuilder("cat").InitialCatalog);
             Assert.Equal("srv", helper.GetSQLConnectionStringBuilder("cat").DataSource);
+            dbHelper.ServerInstance = "srv";
+            dbHelper.Enlist = true;
+            dbHelper.ApplicationNameUsingDB = "tray";
+            var shared = dbHelper.GetSQLConnectionStringBuilder("cat");
+            dbHelper.Enlist = false;
+            dbHelper.ApplicationNameUsingDB = null;
+            Assert.True(shared.Enlist);
+            Assert.Equal("tray", shared.ApplicationName);
             Assert.Equal("x", new SqlConnectionStringBuilder(helper.GetConnectionStringDBName(built.ToString(), "x")).InitialCatalog);
 
             var ef = new EntityConnectionStringBuilder(helper.EFConnectionStringBuilder(null, "cat"));

@@ -305,7 +305,7 @@ namespace daltebex.Helpers.Data
                 List<string> returnValue = new List<string>();
 
                 // The header row is unquoted, while data values are each wrapped in double quotes.
-                // Quotes inside a value are not escaped.
+                // A double quote inside a value is doubled.
                 returnValue.Add(GetFieldNames());
 
                 for (int recordsOn = 0; recordsOn < numberOfValidRecords; recordsOn++)
@@ -342,7 +342,7 @@ namespace daltebex.Helpers.Data
         }
         /// <summary>
         /// Each field name becomes an element name and the file name becomes the root element.
-        /// Values go in as they are, with no escaping.
+        /// Values are escaped as XML text.
         /// </summary>
         private List<string> GetRecordsForXML()
         {
@@ -364,7 +364,7 @@ namespace daltebex.Helpers.Data
                         string recordData = recordList[ctr];
                         // recordList is 0-based and fieldSortedList keys are 1-based, hence ctr+1.
                         string fieldName = this.fieldSortedList[ctr+1].fieldName;
-                        returnValue.Add(string.Format("<{0}>{1}</{2}>", fieldName.ToString(), recordData, fieldName.ToString()));
+                        returnValue.Add(string.Format("<{0}>{1}</{2}>", fieldName.ToString(), System.Security.SecurityElement.Escape(recordData), fieldName.ToString()));
                     }
                     returnValue.Add("</record>");
                 }
@@ -1164,11 +1164,11 @@ namespace daltebex.Helpers.Data
                 {
                     if (i != numberOfFields - 1)
                     {
-                        recData = recData + "\"" + returnRecord[i] + "\",";
+                        recData = recData + "\"" + returnRecord[i].Replace("\"", "\"\"") + "\",";
                     }
                     else
                     {
-                        recData = recData + "\"" + returnRecord[i] + "\"";
+                        recData = recData + "\"" + returnRecord[i].Replace("\"", "\"\"") + "\"";
                     }
                 }
                 return recData;
@@ -1190,11 +1190,11 @@ namespace daltebex.Helpers.Data
                 {
                     if (i != numberOfFields - 1)
                     {
-                        recData = recData + "\"" + returnRecord[i] + "\"\t";
+                        recData = recData + "\"" + returnRecord[i].Replace("\"", "\"\"") + "\"\t";
                     }
                     else
                     {
-                        recData = recData + "\"" + returnRecord[i] + "\"";
+                        recData = recData + "\"" + returnRecord[i].Replace("\"", "\"\"") + "\"";
                     }
                 }
                 return recData;

@@ -95,8 +95,10 @@ namespace daltebex.Helpers.Data
         public static T XmlDeserialize<T>(string toDeserialize, string rootElement = "")
             where T : class
         {
-            // An empty rootElement uses the type's own root name.
-            var xs = new XmlSerializer(typeof(T), rootElement);
+            // rootElement names the root element; an empty one uses the type's own root name.
+            var xs = string.IsNullOrEmpty(rootElement)
+                ? new XmlSerializer(typeof(T))
+                : new XmlSerializer(typeof(T), new XmlRootAttribute(rootElement));
 
             return (T)xs.Deserialize(XmlReader.Create(new StringReader(toDeserialize)));
         }

@@ -66,9 +66,11 @@ namespace daltebex.Helpers.Data
         }
         public static SqlConnectionStringBuilder GetSQLConnectionStringBuilder(string initialCatalog)
         {
-            // The static ServerInstance and DBName are copied into a fresh helper on each call.
-            // Changing them affects only later builds.
-            DbHelperInstance helper = new DbHelperInstance() { ServerInstance = ServerInstance, DBName = DBName };
+            // The static ServerInstance, DBName, Enlist and, when set, ApplicationNameUsingDB are
+            // copied into a fresh helper on each call. Changing them affects only later builds.
+            DbHelperInstance helper = new DbHelperInstance() { ServerInstance = ServerInstance, DBName = DBName, Enlist = Enlist };
+            if (!string.IsNullOrEmpty(ApplicationNameUsingDB))
+                helper.ApplicationNameUsingDB = ApplicationNameUsingDB;
             return helper.GetSQLConnectionStringBuilder(initialCatalog);
         }
         public static bool SQLTestConnection(string connectionString)

@@ -21,7 +21,18 @@ namespace DbfExport
             }
 
             var reader = new DBaseReader();
-            if (!reader.OpenDBaseDBF(args[0]))
+            bool opened;
+            try
+            {
+                // DBaseReader reports a file it cannot read by throwing.
+                opened = reader.OpenDBaseDBF(args[0]);
+            }
+            catch (Exception ex)
+            {
+                Console.Error.WriteLine("Cannot read " + args[0] + ": " + ex.Message);
+                return 1;
+            }
+            if (!opened)
             {
                 Console.Error.WriteLine("Cannot read " + args[0]);
                 return 1;
