@@ -1164,11 +1164,11 @@ namespace daltebex.Helpers.Data
                 {
                     if (i != numberOfFields - 1)
                     {
-                        recData = recData + "\"" + returnRecord[i].Replace("\"", "\"\"") + "\",";
+                        recData = recData + QuotedValue(returnRecord[i]) + ",";
                     }
                     else
                     {
-                        recData = recData + "\"" + returnRecord[i].Replace("\"", "\"\"") + "\"";
+                        recData = recData + QuotedValue(returnRecord[i]);
                     }
                 }
                 return recData;
@@ -1178,6 +1178,13 @@ namespace daltebex.Helpers.Data
                 LogError("GetCommaDelimitedRecord", ex.Message);
                 return null;
             }
+        }
+        /// <summary>
+        /// A CSV or TSV value: wrapped in double quotes, with each double quote inside it doubled.
+        /// </summary>
+        private static string QuotedValue(string value)
+        {
+            return "\"" + value.Replace("\"", "\"\"") + "\"";
         }
         private string GetTabDelimitedRecord(int recordNo)
         {
@@ -1190,11 +1197,11 @@ namespace daltebex.Helpers.Data
                 {
                     if (i != numberOfFields - 1)
                     {
-                        recData = recData + "\"" + returnRecord[i].Replace("\"", "\"\"") + "\"\t";
+                        recData = recData + QuotedValue(returnRecord[i]) + "\t";
                     }
                     else
                     {
-                        recData = recData + "\"" + returnRecord[i].Replace("\"", "\"\"") + "\"";
+                        recData = recData + QuotedValue(returnRecord[i]);
                     }
                 }
                 return recData;
