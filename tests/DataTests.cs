@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Text;
+using System.Xml;
 using System.Xml.Linq;
 using daltebex.CommonX.Enumerations;
 using daltebex.Helpers.Data;
@@ -61,9 +62,10 @@ namespace daltebex.Tests
 
         /// <summary>
         /// Writes the layout this reader expects: a 68-byte header, 48-byte field descriptors, a
-        /// terminator, then each record behind its marker byte, and an end-of-file byte.
+        /// terminator, then each record behind its marker byte, and an end-of-file byte. types
+        /// holds one type code a field; each char of a value is one byte.
         /// </summary>
-        string WriteDbf(string name, string[] fields, int[] lengths, params string[][] records)
+        string WriteDbf(string name, string[] fields, int[] lengths, string types, params string[][] records)
         {
             int headerLength = 68 + 48 * fields.Length + 1;
             int recordLength = 1 + lengths.Sum();
@@ -77,7 +79,7 @@ namespace daltebex.Tests
             {
                 var descriptor = new byte[48];
                 Encoding.ASCII.GetBytes(fields[i]).CopyTo(descriptor, 0);
-                descriptor[32] = (byte)'C';
+                descriptor[32] = (byte)types[i];
                 descriptor[33] = (byte)lengths[i];
                 bytes.AddRange(descriptor);
             }
@@ -87,7 +89,7 @@ namespace daltebex.Tests
                 bytes.Add((byte)record[0][0]);
                 for (int i = 0; i < fields.Length; i++)
                 {
-                    bytes.AddRange(Encoding.ASCII.GetBytes(record[i + 1].PadRight(lengths[i])));
+                    bytes.AddRange(Encoding.GetEncoding(28591).GetBytes(record[i + 1].PadRight(lengths[i])));
                 }
             }
             bytes.Add(0x1A);
@@ -99,7 +101,7 @@ namespace daltebex.Tests
 
         DBaseReader OpenPeople()
         {
-            string path = WriteDbf("people.dbf", new[] { "NAME", "CITY", "NOTE" }, new[] { 10, 8, 5 },
+            string path = WriteDbf("people.dbf", new[] { "NAME", "CITY", "NOTE" }, new[] { 10, 8, 5 }, "CCC",
                 new[] { " ", "Alice", "Paris", "" },
                 new[] { "*", "Bob", "Rome", "" },
                 new[] { " ", "Carol", "Oslo", "" });
@@ -148,15 +150,52 @@ namespace daltebex.Tests
             Assert.Equal(new[] { "NOTE,3,Character,5" }, File.ReadAllLines(Path.Combine(folder, "UnusedFields.csv")));
 
             var menu = new DBaseReader();
-            Assert.True(menu.OpenDBaseDBF(WriteDbf("menu.dbf", new[] { "ITEM", "SIZE" }, new[] { 12, 8 }, new[] { " ", "Fish & Chips", "12\" tray" })));
+            Assert.True(menu.OpenDBaseDBF(WriteDbf("fish menu.dbf", new[] { "ITEM", "SIZE" }, new[] { 12, 8 }, "CC", new[] { " ", "Fish & Chips", "12\" tray" })));
             Assert.Equal("\"Fish & Chips\",\"12\"\" tray\"", File.ReadAllLines(menu.ExportData(DBaseReader.ExportType.CSV, output))[1]);
-            var item = XElement.Load(menu.ExportData(DBaseReader.ExportType.XML, output)).Element("record");
+            var fishMenu = XElement.Load(menu.ExportData(DBaseReader.ExportType.XML, output));
+            Assert.Equal("fish menu", XmlConvert.DecodeName(fishMenu.Name.LocalName));
+            var item = fishMenu.Element("record");
             Assert.Equal(new[] { "Fish & Chips", "12\" tray" }, new[] { item.Element("ITEM").Value, item.Element("SIZE").Value });
         }
 
         [Fact]
-        public void MissingFileIsReported()
+        public void ConvertsBinaryNumericAndLogicalValues()
         {
+            // 32 as a big-endian integer with the sign bit set: its last byte is a space.
+            // -2.5 as a double with every bit inverted. 1.25 as ten-thousandths.
+            byte[] minusTwoAndAHalf = BitConverter.GetBytes(~BitConverter.DoubleToInt64Bits(-2.5));
+            Array.Reverse(minusTwoAndAHalf);
+            var reader = new DBaseReader();
+            Assert.True(reader.OpenDBaseDBF(WriteDbf("types.dbf", new[] { "QTY", "RATE", "PRICE", "AMT", "OK" }, new[] { 4, 8, 8, 6, 1 }, "IOYNL",
+                new[] { " ", "\x80\0\0 ", new string(Array.ConvertAll(minusTwoAndAHalf, b => (char)b)), "\u00d4\u0030\0\0\0\0\0\0", "1.5", "?" })));
+            var previous = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(32, reader.GetDataAsCorrectType(1, 0));
+                Assert.Equal(-2.5, reader.GetDataAsCorrectType(2, 0));
+                Assert.Equal(1.25, reader.GetDataAsCorrectType(3, 0));
+                Assert.Equal(1.5f, reader.GetDataAsCorrectType(4, 0));
+                Assert.Null(reader.GetDataAsCorrectType(5, 0));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = previous;
+            }
+        }
+
+        [Fact]
+        public void OpensReadOnlyAndSlashPathsAndReportsMissingFile()
+        {
+            string path = WriteDbf("gone.dbf", new[] { "NAME" }, new[] { 4 }, "C", new[] { "*", "Old" });
+            using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                var reader = new DBaseReader();
+                Assert.True(reader.OpenDBaseDBF(folder + "/gone.dbf"));
+                Assert.True(reader.ExportFieldData());
+            }
+            Assert.Equal("1,NAME,Character,4,0", File.ReadAllLines(Path.Combine(folder, "FieldDataExt.csv")).Single());
+
             var error = Assert.Throws<Exception>(() => new DBaseReader().OpenDBaseDBF(folder + "\\missing.dbf"));
             Assert.Contains("ReadDbfFile - File Not Found Exception", error.Message);
         }

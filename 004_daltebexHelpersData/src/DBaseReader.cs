@@ -19,8 +19,8 @@ namespace daltebex.Helpers.Data
         static int encryptionFlagOffset = 15;
 
         /// <summary>
-        /// Record count, header length and record length are each read as unsigned 16-bit values,
-        /// so each is at most 65535.
+        /// The record count is read as a 32-bit value. Header length and record length are each
+        /// read as unsigned 16-bit values, so each is at most 65535.
         /// </summary>
         static int numberOfRecordsOffset = 4;
         static int lengthOfHeaderStructureOffSet = 8;
@@ -75,7 +75,7 @@ namespace daltebex.Helpers.Data
         string fileName;                // path of the DBf File
 
         /// <summary>
-        /// Taken from a 16-bit header field. It is compared with the parsed record count, but never
+        /// Taken from a 32-bit header field. It is compared with the parsed record count, but never
         /// used to limit parsing.
         /// </summary>
         int numberOfRecords;            // as read from the Header
@@ -124,8 +124,8 @@ namespace daltebex.Helpers.Data
         {
             try
             {
-                // Needs a backslash in dbfFile. Without one, Substring gets a length of -1 and
-                // throws.
+                // Splits at the last backslash or forward slash. A bare file name is taken from
+                // the current folder.
                 SplitFileNameAndPath(dbfFile);
                 CreateErrorLogFile();
 
@@ -267,7 +267,7 @@ namespace daltebex.Helpers.Data
         }
         /// <summary>
         /// Same as GetFieldsInfo with the longest trimmed value appended. maxFieldSize has entries
-        /// only if at least one record was loaded, so with no records the lookup throws.
+        /// only if at least one record was loaded, so with no records the length is 0.
         /// </summary>
         public List<string> GetFieldsInfoExtended()
         {
@@ -280,7 +280,9 @@ namespace daltebex.Helpers.Data
                 string strFieldInfo = GetCommaDelimitedFieldInfo(fieldOn);
                 // Example: a 20-character name column whose longest trimmed value is 12 gives
                 // "n,NAME,Character,20,12".
-                strFieldInfo = strFieldInfo + ","  + maxFieldSize[fieldOn].ToString();
+                int maxSize;
+                maxFieldSize.TryGetValue(fieldOn, out maxSize);
+                strFieldInfo = strFieldInfo + ","  + maxSize.ToString();
 
 
                 returnValue.Add(strFieldInfo);
@@ -341,12 +343,13 @@ namespace daltebex.Helpers.Data
             }
         }
         /// <summary>
-        /// Each field name becomes an element name and the file name becomes the root element.
+        /// Each field name becomes an element name and the file name, encoded as an XML name,
+        /// becomes the root element.
         /// Values are escaped as XML text.
         /// </summary>
         private List<string> GetRecordsForXML()
         {
-            string rootWrapper = Path.GetFileNameWithoutExtension(fileName);
+            string rootWrapper = System.Xml.XmlConvert.EncodeLocalName(Path.GetFileNameWithoutExtension(fileName));
             
             try
             {
@@ -664,17 +667,10 @@ namespace daltebex.Helpers.Data
             {
                 returnValue = (string)rawData;
             }
-            if (dataType == "int")
+            // Integer, autoincrement, double and currency values are binary, not text.
+            if (dataType == "int" || dataType == "long" || dataType == "double")
             {
-                returnValue = StringToInt(rawData);
-            }
-            if (dataType == "long")
-            {
-                returnValue = StringToLong(rawData);
-            }
-            if (dataType == "double")
-            {
-                returnValue = StringToDouble(rawData);
+                returnValue = BinaryToValue(fieldInfo.fieldTypeCode, rawData);
             }
             if (dataType == "float")
             {
@@ -785,10 +781,11 @@ namespace daltebex.Helpers.Data
             {
                 // Reads the whole file into memory in one call. The cast to int limits the file to
                 // int.MaxValue bytes.
-                FileStream fileStream = new FileStream(fileName, FileMode.Open);
-                fileBuffer = new byte[fileStream.Length];
-                fileStream.Read(fileBuffer, 0, (int)fileStream.Length);
-                fileStream.Close();
+                using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+                {
+                    fileBuffer = new byte[fileStream.Length];
+                    fileStream.Read(fileBuffer, 0, (int)fileStream.Length);
+                }
                 return true;
             }
             catch (System.ArgumentException ex1)
@@ -828,7 +825,7 @@ namespace daltebex.Helpers.Data
             {
                 // BitConverter follows machine byte order. These header fields match it only on
                 // little-endian machines.
-                numberOfRecords = ReadInt16(numberOfRecordsOffset, fileBuffer);
+                numberOfRecords = BitConverter.ToInt32(fileBuffer, numberOfRecordsOffset);
                 lengthOfHeaderStructure = ReadInt16(lengthOfHeaderStructureOffSet, fileBuffer);
                 lengthOfRecord = ReadInt16(lengthOfRecordOffset, fileBuffer);
 
@@ -1015,7 +1012,11 @@ namespace daltebex.Helpers.Data
                             }
 
                             // Values are stored trimmed, so leading and trailing spaces are lost.
-                            tempCollection.Add(fieldData.Trim());
+                            // Binary values (integer, autoincrement, double, currency) keep every
+                            // byte.
+                            string dotNetType;
+                            GetDataType(fieldInfo.fieldTypeCode, out dotNetType);
+                            tempCollection.Add(dotNetType == "int" || dotNetType == "long" || dotNetType == "double" ? fieldData : fieldData.Trim());
 
                             actualLegth = fieldData.Trim().Length;
                             // Get Max Length
@@ -1287,8 +1288,8 @@ namespace daltebex.Helpers.Data
         {
             try
             {
-                int lastBackSlashPos = fileNameToSplit.LastIndexOf('\\');
-                path = fileNameToSplit.Substring(0, lastBackSlashPos);
+                int lastBackSlashPos = fileNameToSplit.LastIndexOfAny(new[] { '\\', '/' });
+                path = lastBackSlashPos < 0 ? "." : fileNameToSplit.Substring(0, lastBackSlashPos);
                 fileName = fileNameToSplit.Substring(lastBackSlashPos + 1);
                 return true;
             }
@@ -1463,6 +1464,26 @@ namespace daltebex.Helpers.Data
                 return -1;
             }
         }
+        /// <summary>
+        /// rawData holds one char per byte. Integer, autoincrement and double values are stored
+        /// big-endian with the sign bit set for values from zero up, and a negative double has
+        /// every bit inverted. Currency is a little-endian count of ten-thousandths.
+        /// </summary>
+        private static object BinaryToValue(char fieldTypeCode, string rawData)
+        {
+            byte[] bytes = Array.ConvertAll(rawData.ToCharArray(), c => (byte)c);
+            if (fieldTypeCode == 'Y')
+                return BitConverter.ToInt64(bytes, 0) / 10000.0;
+            if (BitConverter.IsLittleEndian)
+                Array.Reverse(bytes);
+            if (fieldTypeCode == 'O')
+            {
+                long bits = BitConverter.ToInt64(bytes, 0);
+                return BitConverter.Int64BitsToDouble(bits < 0 ? bits ^ long.MinValue : ~bits);
+            }
+            int value = BitConverter.ToInt32(bytes, 0) ^ int.MinValue;
+            return fieldTypeCode == '+' ? (object)(long)value : value;
+        }
         private int StringToInt(string stringToParse)
         {
             int returnVar = 0;
@@ -1490,7 +1511,7 @@ namespace daltebex.Helpers.Data
         private double StringToDouble(string stringToParse)
         {
             double returnVar = 0;
-            if (double.TryParse(stringToParse, out returnVar))
+            if (double.TryParse(stringToParse, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out returnVar))
                 return returnVar;
             else
             {
@@ -1501,7 +1522,7 @@ namespace daltebex.Helpers.Data
         private float StringToFloat(string stringToParse)
         {
             float returnVar = 0;
-            if (float.TryParse(stringToParse, out returnVar))
+            if (float.TryParse(stringToParse, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out returnVar))
                 return returnVar;
             else
             {
@@ -1509,15 +1530,19 @@ namespace daltebex.Helpers.Data
                 return 0;
             }
         }
-        private bool StringToBool(string stringToParse)
+        private bool? StringToBool(string stringToParse)
         {
-            bool returnValue = true;
+            bool? returnValue = true;
 
-            // Only y, t, n and f, in either case, are recognised. A blank or "?" value reaches
-            // LogError, which throws.
+            // y, t, n and f, in either case, are recognised. A blank or "?" value is an
+            // uninitialised logical and gives null; anything else reaches LogError, which throws.
             string lowerCase = stringToParse.ToLower();
             switch (lowerCase)
             {
+                case "":
+                case "?":
+                    returnValue = null;
+                    break;
                 case "y":
                 case "t":
                     returnValue = true;
