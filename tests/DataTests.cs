@@ -351,6 +351,16 @@ namespace daltebex.Tests
             var helper = new DbHelperInstance();
             Assert.False(helper.SQLTestConnection(connection));
             Assert.Contains("For ConnectionString: " + connection, helper.SqlConnectionErrorMessage);
+
+            var table = new System.Data.DataTable();
+            table.Columns.Add("NAME");
+            table.Rows.Add("Alice");
+            using (var conn = new SqlConnection(connection))
+            using (var bulkCopy = new SqlBulkCopy(conn) { DestinationTableName = "People" })
+            {
+                Assert.False(helper.BulkCopyDataWithRetries(bulkCopy, table, conn, new List<string>()));
+            }
+            Assert.Equal(1, table.Rows.Count);
         }
     }
 }

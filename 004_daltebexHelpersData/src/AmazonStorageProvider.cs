@@ -98,8 +98,8 @@ namespace daltebex.Helpers.Data
         }
 
         /// <summary>
-        /// The result stays false even after a successful delete, because nothing sets it to true.
-        /// Callers can only detect failure through the exception.
+        /// True once the delete request succeeds. A failure is rethrown with the bucket and key
+        /// added.
         /// </summary>
         protected bool DeleteFileFromAmazonS3(string bucketName, string keyName)
         {
@@ -114,6 +114,7 @@ namespace daltebex.Helpers.Data
                     deleteObjectRequest.BucketName = bucketName;
                     deleteObjectRequest.Key = keyName;
                     _amazonS3Client.DeleteObject(deleteObjectRequest);
+                    success = true;
                 }
             }
             catch (Exception ex)
@@ -127,8 +128,9 @@ namespace daltebex.Helpers.Data
         }
 
         /// <summary>
-        /// Any exception from GetObject counts as "not found", including a wrong key, a network
-        /// error or access denied. The body is not read; only the response is opened and closed.
+        /// Only a "not found" answer from GetObject counts as missing; any other error, such as a
+        /// network error or access denied, is thrown. The body is not read; only the response is
+        /// opened and closed.
         /// </summary>
         protected bool FileExistsInAmazonS3(string bucketName, string keyName)
         {
@@ -151,7 +153,7 @@ namespace daltebex.Helpers.Data
                         fileExists = true;
                     }
                 }
-                catch { }
+                catch (AmazonS3Exception ex) when (ex.StatusCode == HttpStatusCode.NotFound) { }
             }
             return fileExists;
         }

@@ -1045,6 +1045,7 @@ namespace daltebex.Helpers.Data
                         }
                         drInstanceProperties.Close();
                     }
+                    CloseDataReader();
                     testSuccessful = true;
                 }
                 else
@@ -1273,9 +1274,10 @@ namespace daltebex.Helpers.Data
                 messagesList.Add("Error: Bulk insert into database table '" + bulkCopy.DestinationTableName + "' failed for " + dataTable.Rows.Count.ToString() + " rows. " + methodName);
             }
 
-            // The table is cleared whether or not the write succeeded, so on failure the rows are
-            // lost to the caller; only the messages record how many rows there were.
-            dataTable.Clear();
+            // The table is cleared only once the write succeeded; on failure the caller keeps the
+            // rows.
+            if (success)
+                dataTable.Clear();
             return success;
         }
 
@@ -1328,9 +1330,9 @@ EXEC sp_spaceused;
                                         if (reader.GetName(i) == "IsExpress")
                                         {
                                             result.IsExpress = reader.GetInt32(i) == 1;
-                                            // The 10 GB limit is set whenever the IsExpress column
-                                            // is read, including on editions that are not Express.
-                                            result.DbFileSizeLimit = (long)ByteConverter.Convert(10, ByteDimensions.GB, ByteDimensions.B); //express
+                                            // The 10 GB limit is set for an Express edition only.
+                                            if (result.IsExpress)
+                                                result.DbFileSizeLimit = (long)ByteConverter.Convert(10, ByteDimensions.GB, ByteDimensions.B); //express
                                         }
                                         break;
                                     case 1: // db_size
@@ -1448,7 +1450,7 @@ EXEC sp_spaceused;
             {
                 conn.Open();
                 // Returns the smallest free-byte count among the volumes holding this database's
-                // .mdf files. If no row matches, the result is DBNull and the cast to long throws.
+                // .mdf files. If no row matches, the result is DBNull and -1 (Unknown) is returned.
                 SqlCommand cmd = new SqlCommand(@"SELECT MIN(available_bytes)
 FROM sys.master_files AS f
 INNER JOIN sys.databases AS d ON d.database_id = f.database_id
@@ -1458,7 +1460,8 @@ WHERE d.name = @dbName AND f.physical_name LIKE '%.mdf'", conn);
 
                 try
                 {
-                    return (long)cmd.ExecuteScalar();
+                    object availableBytes = cmd.ExecuteScalar();
+                    return availableBytes is DBNull ? -1 : (long)availableBytes;
                 }
                 catch (SqlException ex)
                 {
@@ -1481,13 +1484,13 @@ WHERE d.name = @dbName AND f.physical_name LIKE '%.mdf'", conn);
 
             // Change Initial Catalog name in connection string
             string connString;
-            // Plain substring test: a catalog name that only appears elsewhere in the string still
-            // passes, and the Replace below changes nothing unless the text reads exactly "Initial
-            // Catalog=<old>;". In either case the query runs against the unchanged connection
-            // string.
-            if (this._sqlConnectionString.Contains(oldCatalog))
+            // The catalog is switched when the connection string's catalog, in whatever form the
+            // string names it, is oldCatalog.
+            SqlConnectionStringBuilder connStringBuilder = new SqlConnectionStringBuilder(this._sqlConnectionString);
+            if (string.Equals(connStringBuilder.InitialCatalog, oldCatalog, StringComparison.OrdinalIgnoreCase))
             {
-                connString = this._sqlConnectionString.Replace("Initial Catalog=" + oldCatalog + ";", "Initial Catalog=" + newCatalog + ";");
+                connStringBuilder.InitialCatalog = newCatalog;
+                connString = connStringBuilder.ToString();
             }
             else
             {

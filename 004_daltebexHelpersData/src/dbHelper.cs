@@ -48,7 +48,12 @@ namespace daltebex.Helpers.Data
         }
 
 
-        public static string SqlConnectionErrorMessage { get; private set; }
+        /// <summary>
+        /// The last connection error of the calling thread.
+        /// </summary>
+        public static string SqlConnectionErrorMessage { get { return _sqlConnectionErrorMessage; } private set { _sqlConnectionErrorMessage = value; } }
+        [ThreadStatic]
+        static string _sqlConnectionErrorMessage;
 
         public static string ApplicationNameUsingDB { get; set; }
         
@@ -77,8 +82,7 @@ namespace daltebex.Helpers.Data
         {
             DbHelperInstance helper = new DbHelperInstance();
             var result = helper.SQLTestConnection(connectionString);
-            // The message is copied to shared static state, so concurrent callers can overwrite
-            // each other's last error.
+            // The message is kept per thread, so concurrent callers keep their own last error.
             SqlConnectionErrorMessage = helper.SqlConnectionErrorMessage;
             return result;
         }
