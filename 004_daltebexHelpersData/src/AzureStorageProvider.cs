@@ -53,11 +53,10 @@ namespace daltebex.Helpers.Data
         /// </summary>
         /// <typeparam name="T">An entity type</typeparam>
         /// <returns>Creates and returns the table entity specified by type 'T'</returns>
-        public IWBIEntity EntityFactory<T> () where T : IWBIEntity
+        public IWBIEntity EntityFactory<T> () where T : IWBIEntity, new()
         {
-            // For a reference type T, default(T) is null. CreateTableIfNotExist then calls GetType
-            // on it, so for such types this throws instead of returning an entity.
-            IWBIEntity tableRow = default (T);
+            // A new instance of T, whose type names the table that CreateTableIfNotExist creates.
+            IWBIEntity tableRow = new T ();
 
             CreateTableIfNotExist (tableRow);
 
@@ -302,14 +301,15 @@ namespace daltebex.Helpers.Data
             try
             {
                 CloudBlobContainer blobStorage = BlobClient.GetContainerReference (containerName); // get container...
-                // Access is set on every call, so passing a different access type changes the
-                // access of an existing container, which affects blobs already stored in it.
-                blobStorage.CreateIfNotExist();
-
-                // set permissions...
-                var containerPermissions = blobStorage.GetPermissions();
-                containerPermissions.PublicAccess = accessType;
-                blobStorage.SetPermissions (containerPermissions);
+                // Access is set only on a container created here, so an existing container and
+                // the blobs already stored in it keep their access.
+                if (blobStorage.CreateIfNotExist())
+                {
+                    // set permissions...
+                    var containerPermissions = blobStorage.GetPermissions();
+                    containerPermissions.PublicAccess = accessType;
+                    blobStorage.SetPermissions (containerPermissions);
+                }
 
                 return blobStorage;
             }
@@ -344,10 +344,9 @@ namespace daltebex.Helpers.Data
             {
                 CloudBlockBlob blob = GetContainer (containerName, accessType) 
                                                         .GetBlockBlobReference (blobName);
-                
-                // Any existing blob is deleted before upload, so if the upload fails the old
-                // content is already gone.
-                blob.DeleteIfExists();
+
+                // An existing blob is replaced by the upload itself, so if the upload fails the
+                // old content is still there.
 
                 // set content type...
                 if (!String.IsNullOrEmpty (contentType))
@@ -679,7 +678,7 @@ namespace daltebex.Helpers.Data
             // AddObject followed by SaveChanges sends one insert per call. An entity that already
             // exists makes SaveChanges throw.
             AddObject (entity.GetType().Name, entity);
-            SaveChanges ();
+            SaveChangesOf (entity);
         }
 
         /// <summary>
@@ -690,7 +689,7 @@ namespace daltebex.Helpers.Data
         public void Update (IWBIEntity entity)
         {
             UpdateObject (entity);
-            SaveChanges ();
+            SaveChangesOf (entity);
         }
 
         /// <summary>
@@ -701,7 +700,24 @@ namespace daltebex.Helpers.Data
         public void Delete (IWBIEntity entity)
         {
             DeleteObject (entity);
-            SaveChanges ();
+            SaveChangesOf (entity);
+        }
+
+        /// <summary>
+        /// Saves the pending change of the entity. If that fails, the entity is no longer tracked,
+        /// so later saves do not send its change again.
+        /// </summary>
+        private void SaveChangesOf (IWBIEntity entity)
+        {
+            try
+            {
+                SaveChanges ();
+            }
+            catch
+            {
+                Detach (entity);
+                throw;
+            }
         }
     }
 }
