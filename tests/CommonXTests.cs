@@ -223,6 +223,7 @@ namespace daltebex.Tests
                 dialog.Get_btnDetails.PerformClick();
                 Assert.Equal(374, dialog.Height);
                 Assert.True(dialog.Get_pnlDetails.Visible);
+                Assert.Equal(System.Windows.Forms.DialogResult.None, dialog.DialogResult);
 
                 dialog.Get_btnDetails.PerformClick();
                 Assert.Equal(217, dialog.Height);

@@ -155,7 +155,8 @@ namespace daltebex.CommonX.CountryParser
                 r0 = r1;
                 r1 = dd;
             }
-            return r0.Last();
+            // A name left empty by normalisation takes every character of name2 as a deletion.
+            return r0.Length > 0 ? r0.Last() : name2.Length * DeleteCost;
         }
     }
 }

@@ -43,6 +43,8 @@ namespace daltebex.CommonX.CountryParser
             // These weights must stay the same as in FindDistances, or the two lookups would rank
             // countries differently.
             CountryComparer countryComparer = new CountryComparer(1, 1, 1, -0.5M, 0.2M);
+            // Normalised as in FindDistances, so both lookups rank countries alike.
+            countryName = CountryComparer.CleareNameForComparison(countryName);
 
             foreach (Country country in Countries)
             {
@@ -91,8 +93,7 @@ namespace daltebex.CommonX.CountryParser
             Dictionary<Country, decimal> distances =
                 new Dictionary<Country, decimal>();
             CountryComparer countryComparer = new CountryComparer(1, 1, 1, -0.5M, 0.2M);
-            // The name is normalised once here, unlike in FindCountry, which passes it to
-            // GetDistance unchanged.
+            // The name is normalised once here, as in FindCountry.
             countryName = CountryComparer.CleareNameForComparison(countryName);
 
             foreach (Country country in Countries)

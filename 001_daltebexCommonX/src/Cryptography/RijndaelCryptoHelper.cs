@@ -58,7 +58,7 @@ namespace daltebex.CommonX.Cryptography
             }
 
             // The subkey is opened read-only. Once it is open, every Encrypt and Decrypt call
-            // takes its key from the registry value and never from pKey.
+            // takes its key from the registry value, unless a temporary key is given.
             hKey = regKey.OpenSubKey(registryPath, false);
             if (hKey == null)
             {
@@ -211,9 +211,9 @@ namespace daltebex.CommonX.Cryptography
         private byte[] getRwcKey()
         {
             byte[] key;
-            // Priority order: the registry value when a subkey is open, otherwise the temporary
-            // pKey, then the key provider, then the built-in key.
-            if (hKey == null)
+            // Priority order: the temporary pKey, then the registry value when a subkey is open,
+            // then the key provider, then the built-in key.
+            if (hKey == null || pKey != null)
             {
                 string keyString;
                 if (pKey != null)
@@ -242,7 +242,12 @@ namespace daltebex.CommonX.Cryptography
             else
             {
                 // get the registry key regKey as string.
-                string registryKey = hKey.GetValue(SymmetricKey).ToString();
+                object registryValue = hKey.GetValue(SymmetricKey);
+                if (registryValue == null)
+                {
+                    throw new Exception(Resources.UnableLoadRegistryKey);
+                }
+                string registryKey = registryValue.ToString();
                 //// Convert string key in byte array.
                 key = Encoding.ASCII.GetBytes(registryKey);
                 registryKey = null;

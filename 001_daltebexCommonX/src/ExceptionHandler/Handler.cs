@@ -62,8 +62,9 @@ namespace daltebex.CommonX.ExceptionHandler
                     // Matched exceptions are always written to the log file, whatever target the
                     // resources would suggest.
                     Logger.LogException(ex, LogTarget.CommonStorage, result);
+                    // Rethrown with its original stack trace.
                     if (rethrowExceptionValue)
-                        throw ex;
+                        System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex).Throw();
                 }
             }
         }

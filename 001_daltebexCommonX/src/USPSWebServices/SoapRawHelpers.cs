@@ -104,6 +104,10 @@ namespace daltebex.CommonX.USPSWebServices
             XmlDocument returnValue = new XmlDocument();
             returnValue.XmlResolver = null;
             start = repsonseString.IndexOf(ResourceStringsSecondary.DecodeString(996552502, -890672964, 429362262));
+            if (start < 0)
+            {
+                throw new System.Exception(repsonseString);
+            }
             returnValue.LoadXml(repsonseString.Substring(start));
             return returnValue;
         }
@@ -138,10 +142,11 @@ namespace daltebex.CommonX.USPSWebServices
 
                 data = Encoding.UTF8.GetBytes(requestString.ToString());
                 returnValue.ContentLength = data.Length;
-                Stream requestStream = returnValue.GetRequestStream();
-                requestStream.Write(data, 0, data.Length);
-                requestStream.Flush();
-                requestStream.Close();
+                using (Stream requestStream = returnValue.GetRequestStream())
+                {
+                    requestStream.Write(data, 0, data.Length);
+                    requestStream.Flush();
+                }
             }
             catch (System.Exception)
             {
@@ -226,7 +231,8 @@ namespace daltebex.CommonX.USPSWebServices
 
         protected static void BuildHTTPHeaders(ref HttpWebRequest request, string headers)
         {
-            string[] val = headers.Split(new char[] { ':' });
+            // One header a line, each kept whole as "name:value".
+            string[] val = headers.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
             BuildHTTPHeaders(ref request, val);
         }
     }

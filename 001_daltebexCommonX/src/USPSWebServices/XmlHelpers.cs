@@ -43,7 +43,7 @@ namespace daltebex.CommonX.USPSWebServices
 				writer.WriteStartDocument();
 				writer.WriteStartElement("USPSResponse");
 
-				writer.WriteAttributeString("xsi", "XSI", "http://www.w3.org/2001/XMLSchema-instance/", "http://shipping.usps.com/ResponseSchema41.xsd");
+				writer.WriteAttributeString("xsi", "noNamespaceSchemaLocation", "http://www.w3.org/2001/XMLSchema-instance", "http://shipping.usps.com/ResponseSchema41.xsd");
 
 				writer.WriteStartElement("DateBegin");
 					// Millisecond timestamps, e.g. 2:05:09.7 PM becomes "... 14:05:09.700", so
