@@ -152,6 +152,7 @@ namespace daltebex.Tests
             var menu = new DBaseReader();
             Assert.True(menu.OpenDBaseDBF(WriteDbf("fish menu.dbf", new[] { "ITEM", "SIZE" }, new[] { 12, 8 }, "CC", new[] { " ", "Fish & Chips", "12\" tray" })));
             Assert.Equal("\"Fish & Chips\",\"12\"\" tray\"", File.ReadAllLines(menu.ExportData(DBaseReader.ExportType.CSV, output))[1]);
+            Assert.Equal("\"1\",\"Fish & Chips\",\"12\"\" tray\"", menu.GetUsedFieldData()[1]);
             var fishMenu = XElement.Load(menu.ExportData(DBaseReader.ExportType.XML, output));
             Assert.Equal("fish menu", XmlConvert.DecodeName(fishMenu.Name.LocalName));
             var item = fishMenu.Element("record");

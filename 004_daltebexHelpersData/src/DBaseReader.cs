@@ -418,11 +418,11 @@ namespace daltebex.Helpers.Data
                     {
                         if (string.IsNullOrEmpty(lineData))
                         {
-                            lineData = "\"" + (i + 1).ToString() + "\",\"" + s[listNo - 1] + "\"";
+                            lineData = "\"" + (i + 1).ToString() + "\"," + QuotedValue(s[listNo - 1]);
                         }
                         else
                         {
-                            lineData = lineData + ",\"" + s[listNo - 1] + "\"";
+                            lineData = lineData + "," + QuotedValue(s[listNo - 1]);
                         }
                     }
                     returnValue.Add(lineData);
