@@ -132,7 +132,8 @@ namespace alviVia
             logger.Debug("Shutting Down Application after unhandled exception");
 
             logger.Debug("---------------------------------------------------------------------");
-            Shutdown();
+            // The exception may come from a worker thread; Shutdown must run on the dispatcher's.
+            Dispatcher.Invoke(() => Shutdown());
         }
     }
 }

@@ -38,10 +38,14 @@ namespace daltebex.Helpers.Misc
 			};
 
 		/// <summary>
-		/// Search keys for the predicates below. Each lookup sets its key just before List.Find.
+		/// Search keys for the predicates below. Each lookup sets its key just before List.Find, and
+		/// each thread has keys of its own.
 		/// </summary>
+		[ThreadStatic]
 		static private Misc.Unit.Weights foundFormatLabel = 0;
+		[ThreadStatic]
 		static private Misc.Unit.Weights foundlabel = 0;
+		[ThreadStatic]
 		static private string foundname = "";
 
 		static private List<UnitFormat> unitformatlist = new List<UnitFormat>(unitsformat);
@@ -73,7 +77,7 @@ namespace daltebex.Helpers.Misc
                 pat += i.label.ToString() + "|";
             }
 
-            pat.Substring(0, pat.Length - 1);
+            pat = pat.Substring(0, pat.Length - 1);
             pat += ")";
 
             // Each number followed by a label is one match, so "2 kg 300 g" yields two.

@@ -97,8 +97,11 @@ namespace alviVia.FileProcessing
         {
             get
             {
-                // Clamped to 0..100. For example, 50 of 200 bytes gives 25.
-                return Math.Min(Math.Max((int)((CopiedBytes * 100) / FileSize), 0), 100);
+                // Clamped to 0..100. For example, 50 of 200 bytes gives 25; an empty upload gives 0.
+                long fileSize = FileSize;
+                if (fileSize == 0)
+                    return 0;
+                return Math.Min(Math.Max((int)((CopiedBytes * 100) / fileSize), 0), 100);
             }
         }
 
@@ -222,7 +225,9 @@ namespace alviVia.FileProcessing
                     result = OnCopy();
                     // Cleared so that a CancelUpload arriving after completion does nothing.
                     CancelationToken = null;
-                    StatusText = "Successful";
+                    // A copy that returns false did not succeed.
+                    IsFailed = !result;
+                    StatusText = result ? "Successful" : "Failed";
                 }
                 catch (OperationCanceledException)
                 {
@@ -256,9 +261,11 @@ namespace alviVia.FileProcessing
         /// </summary>
         public void CancelUpload()
         {
-            if (CancelationToken != null)
+            // Read once, as the worker may clear it at any moment.
+            var cancelationToken = CancelationToken;
+            if (cancelationToken != null)
             {
-                CancelationToken.Cancel();
+                cancelationToken.Cancel();
             }
         }
 
