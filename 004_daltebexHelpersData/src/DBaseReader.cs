@@ -668,7 +668,7 @@ namespace daltebex.Helpers.Data
                 returnValue = (string)rawData;
             }
             // Integer, autoincrement, double and currency values are binary, not text.
-            if (dataType == "int" || dataType == "long" || dataType == "double")
+            if (IsBinaryType(dataType))
             {
                 returnValue = BinaryToValue(fieldInfo.fieldTypeCode, rawData);
             }
@@ -1016,7 +1016,7 @@ namespace daltebex.Helpers.Data
                             // byte.
                             string dotNetType;
                             GetDataType(fieldInfo.fieldTypeCode, out dotNetType);
-                            tempCollection.Add(dotNetType == "int" || dotNetType == "long" || dotNetType == "double" ? fieldData : fieldData.Trim());
+                            tempCollection.Add(IsBinaryType(dotNetType) ? fieldData : fieldData.Trim());
 
                             actualLegth = fieldData.Trim().Length;
                             // Get Max Length
@@ -1465,6 +1465,14 @@ namespace daltebex.Helpers.Data
             }
         }
         /// <summary>
+        /// The .NET types of GetDataType that the format stores as binary: integer, autoincrement,
+        /// double and currency.
+        /// </summary>
+        private static bool IsBinaryType(string dotNetType)
+        {
+            return dotNetType == "int" || dotNetType == "long" || dotNetType == "double";
+        }
+        /// <summary>
         /// rawData holds one char per byte. Integer, autoincrement and double values are stored
         /// big-endian with the sign bit set for values from zero up, and a negative double has
         /// every bit inverted. Currency is a little-endian count of ten-thousandths.
@@ -1511,7 +1519,7 @@ namespace daltebex.Helpers.Data
         private double StringToDouble(string stringToParse)
         {
             double returnVar = 0;
-            if (double.TryParse(stringToParse, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out returnVar))
+            if (double.TryParse(stringToParse, out returnVar))
                 return returnVar;
             else
             {
