@@ -4,9 +4,9 @@ using System.Resources;
 
 namespace daltebex.MsgX
 {
-    internal static class Ab27b84ffceca41f5b0f70eaf7f22aefb
+    internal static class ResourceKeyDecoder
     {
-        internal static string A4a58527678234f1bb8ae62ab3b29abe5(int key, int start, int length)
+        internal static string DecodeResourceKey(int key, int start, int length)
         {
             throw new MissingManifestResourceException("The hidden text is not shipped.");
         }
