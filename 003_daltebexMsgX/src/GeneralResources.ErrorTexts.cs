@@ -16,7 +16,7 @@ namespace daltebex.MsgX {
         internal static string ErrorCannotSetColumnDataTarget {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(858678907, -890668658, 174893998), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(858678907, -890668658, 174893998), resourceCulture);
             }
         }
         /// <summary>
@@ -25,7 +25,7 @@ namespace daltebex.MsgX {
         internal static string ErrorCannotSetSecGroupRightsException {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(604421826, -890668718, 174894040), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(604421826, -890668718, 174894040), resourceCulture);
             }
         }
         /// <summary>
@@ -34,7 +34,7 @@ namespace daltebex.MsgX {
         internal static string ErrorCannotSetSecGroupToGroupRightsException {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1196484088, -890668796, 174894026), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1196484088, -890668796, 174894026), resourceCulture);
             }
         }
         /// <summary>
@@ -43,7 +43,7 @@ namespace daltebex.MsgX {
         internal static string ErrorCannotSetSecUserRightsException {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(533813550, -890668372, 174894042), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(533813550, -890668372, 174894042), resourceCulture);
             }
         }
         /// <summary>
@@ -52,7 +52,7 @@ namespace daltebex.MsgX {
         internal static string ErrorCannotUpdateReadOnlyColumn {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1896337223, -890668444, 174893996), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1896337223, -890668444, 174893996), resourceCulture);
             }
         }
         /// <summary>
@@ -61,7 +61,7 @@ namespace daltebex.MsgX {
         internal static string ErrorCantConnectToDevice {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1585023611, -890668502, 174893986), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1585023611, -890668502, 174893986), resourceCulture);
             }
         }
         /// <summary>
@@ -70,7 +70,7 @@ namespace daltebex.MsgX {
         internal static string ErrorCantFlushDataSourceAsInput {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1388195368, -890668038, 174893996), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1388195368, -890668038, 174893996), resourceCulture);
             }
         }
         /// <summary>
@@ -79,7 +79,7 @@ namespace daltebex.MsgX {
         internal static string ErrorCantInitInputForDataSourceAsOutput {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(2066354128, -890668104, 174894044), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(2066354128, -890668104, 174894044), resourceCulture);
             }
         }
         /// <summary>
@@ -88,7 +88,7 @@ namespace daltebex.MsgX {
         internal static string ErrorCantInitOutputForDataSourceAsInput {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(375729531, -890668178, 174894044), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(375729531, -890668178, 174894044), resourceCulture);
             }
         }
         /// <summary>
@@ -97,7 +97,7 @@ namespace daltebex.MsgX {
         internal static string ErrorCantOpenPort {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1633372590, -890668260, 174894000), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1633372590, -890668260, 174894000), resourceCulture);
             }
         }
         /// <summary>
@@ -106,7 +106,7 @@ namespace daltebex.MsgX {
         internal static string ErrorCantReadDataSourceOpenedForOutput {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(116448851, -890667778, 174894046), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(116448851, -890667778, 174894046), resourceCulture);
             }
         }
         /// <summary>
@@ -115,7 +115,7 @@ namespace daltebex.MsgX {
         internal static string ErrorCantReadScaleSettingsFromRegistry {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(2096240063, -890667854, 174894046), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(2096240063, -890667854, 174894046), resourceCulture);
             }
         }
         /// <summary>
@@ -124,7 +124,7 @@ namespace daltebex.MsgX {
         internal static string ErrorCantWriteDataSourceAsInput {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(865600842, -890667930, 174893996), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(865600842, -890667930, 174893996), resourceCulture);
             }
         }
         /// <summary>
@@ -133,7 +133,7 @@ namespace daltebex.MsgX {
         internal static string ErrorChangeNotApplied {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1426284786, -890667996, 174894008), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1426284786, -890667996, 174894008), resourceCulture);
             }
         }
         /// <summary>
@@ -142,7 +142,7 @@ namespace daltebex.MsgX {
         internal static string ErrorClaSysIDMissing {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1952969346, -890667522, 174894010), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1952969346, -890667522, 174894010), resourceCulture);
             }
         }
         /// <summary>
@@ -151,7 +151,7 @@ namespace daltebex.MsgX {
         internal static string ErrorCloseLogOff {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(431457480, -890667562, 174894002), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(431457480, -890667562, 174894002), resourceCulture);
             }
         }
         /// <summary>
@@ -160,7 +160,7 @@ namespace daltebex.MsgX {
         internal static string ErrorCloseSwitchSite {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1413506201, -890667594, 174894010), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1413506201, -890667594, 174894010), resourceCulture);
             }
         }
         /// <summary>
@@ -169,7 +169,7 @@ namespace daltebex.MsgX {
         internal static string ErrorCloseTryAgain {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(649147183, -890667634, 174894006), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(649147183, -890667634, 174894006), resourceCulture);
             }
         }
         /// <summary>
@@ -178,7 +178,7 @@ namespace daltebex.MsgX {
         internal static string ErrorClosingSqlServerConnection {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(141098629, -890667670, 174893996), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(141098629, -890667670, 174893996), resourceCulture);
             }
         }
         /// <summary>
@@ -187,7 +187,7 @@ namespace daltebex.MsgX {
         internal static string ErrorCodeIDGroupRightsLengthException {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1465976986, -890667736, 174894040), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1465976986, -890667736, 174894040), resourceCulture);
             }
         }
         /// <summary>
@@ -196,7 +196,7 @@ namespace daltebex.MsgX {
         internal static string ErrorCodeIDMinMaxLengthException {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1175344962, -890667294, 174894034), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1175344962, -890667294, 174894034), resourceCulture);
             }
         }
         /// <summary>
@@ -205,7 +205,7 @@ namespace daltebex.MsgX {
         internal static string ErrorConcurrency {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(944611222, -890667358, 174894002), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(944611222, -890667358, 174894002), resourceCulture);
             }
         }
         /// <summary>
@@ -214,7 +214,7 @@ namespace daltebex.MsgX {
         internal static string ErrorConflictOn {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(763593539, -890667390, 174893964), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(763593539, -890667390, 174893964), resourceCulture);
             }
         }
         /// <summary>
@@ -223,7 +223,7 @@ namespace daltebex.MsgX {
         internal static string ErrorConnection {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(384784502, -890667424, 174893964), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(384784502, -890667424, 174893964), resourceCulture);
             }
         }
         /// <summary>
@@ -233,7 +233,7 @@ namespace daltebex.MsgX {
             get {
 
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1706853761, -890667450, 174894012), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1706853761, -890667450, 174894012), resourceCulture);
             }
         }
         /// <summary>
@@ -242,7 +242,7 @@ namespace daltebex.MsgX {
         internal static string ErrorConverterOptions {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(505955644, -890667500, 174894008), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(505955644, -890667500, 174894008), resourceCulture);
             }
         }
         /// <summary>
@@ -251,7 +251,7 @@ namespace daltebex.MsgX {
         internal static string ErrorConvertingRecord {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1097610676, -890667026, 174894008), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1097610676, -890667026, 174894008), resourceCulture);
             }
         }
         /// <summary>
@@ -260,7 +260,7 @@ namespace daltebex.MsgX {
         internal static string ErrorCreatingExcelDocument {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1330774156, -890667072, 174893990), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1330774156, -890667072, 174893990), resourceCulture);
             }
         }
         /// <summary>
@@ -269,7 +269,7 @@ namespace daltebex.MsgX {
         internal static string ErrorCreatingQueue {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1755885699, -890667124, 174894006), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1755885699, -890667124, 174894006), resourceCulture);
             }
         }
         /// <summary>
@@ -278,7 +278,7 @@ namespace daltebex.MsgX {
         internal static string ErrorCreatingXMLDocument {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(434799066, -890667160, 174893986), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(434799066, -890667160, 174893986), resourceCulture);
             }
         }
         /// <summary>
@@ -287,7 +287,7 @@ namespace daltebex.MsgX {
         internal static string ErrorCSZNotValid {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(616760941, -890667208, 174894002), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(616760941, -890667208, 174894002), resourceCulture);
             }
         }
         /// <summary>
@@ -296,7 +296,7 @@ namespace daltebex.MsgX {
         internal static string ErrorDataSource {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1343152404, -890667240, 174893964), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1343152404, -890667240, 174893964), resourceCulture);
             }
         }
         /// <summary>
@@ -305,7 +305,7 @@ namespace daltebex.MsgX {
         internal static string ErrorDateEndBeforeDateStart {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(50126411, -890670850, 174893988), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(50126411, -890670850, 174893988), resourceCulture);
             }
         }
         /// <summary>
@@ -314,7 +314,7 @@ namespace daltebex.MsgX {
         internal static string ErrorDateStartAfterDateEnd {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(348812238, -890670908, 174893990), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(348812238, -890670908, 174893990), resourceCulture);
             }
         }
         /// <summary>
@@ -323,7 +323,7 @@ namespace daltebex.MsgX {
         internal static string ErrorDeletedByAnotherUser {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(391500353, -890670960, 174893984), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(391500353, -890670960, 174893984), resourceCulture);
             }
         }
         /// <summary>
@@ -332,7 +332,7 @@ namespace daltebex.MsgX {
         internal static string ErrorDelimitedFieldsMissing {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1983831600, -890671006, 174893988), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1983831600, -890671006, 174893988), resourceCulture);
             }
         }
         /// <summary>
@@ -341,7 +341,7 @@ namespace daltebex.MsgX {
         internal static string ErrorDetecting {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1436073793, -890671064, 174893966), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1436073793, -890671064, 174893966), resourceCulture);
             }
         }
         /// <summary>
@@ -350,7 +350,7 @@ namespace daltebex.MsgX {
         internal static string ErrorDoesNotExist {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1367088913, -890671092, 174894000), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1367088913, -890671092, 174894000), resourceCulture);
             }
         }
         /// <summary>
@@ -359,7 +359,7 @@ namespace daltebex.MsgX {
         internal static string ErrorDuplicateSequenceNumberForMID {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1709056479, -890670610, 174894038), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1709056479, -890670610, 174894038), resourceCulture);
             }
         }
         /// <summary>
@@ -368,7 +368,7 @@ namespace daltebex.MsgX {
         internal static string ErrorEnterpriseOptionNotEnabled {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(465416105, -890670678, 174893996), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(465416105, -890670678, 174893996), resourceCulture);
             }
         }
         /// <summary>
@@ -377,7 +377,7 @@ namespace daltebex.MsgX {
         internal static string ErrorEnterpriseOptionNotEnabled1 {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(343685206, -890670744, 174894034), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(343685206, -890670744, 174894034), resourceCulture);
             }
         }
         /// <summary>
@@ -387,7 +387,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(593149973, -890670808, 174893986), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(593149973, -890670808, 174893986), resourceCulture);
             }
         }
         /// <summary>
@@ -397,7 +397,7 @@ namespace daltebex.MsgX {
             get {
 
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1822124969, -890670344, 174893962), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1822124969, -890670344, 174893962), resourceCulture);
             }
         }
         /// <summary>
@@ -407,7 +407,7 @@ namespace daltebex.MsgX {
             get {
 
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(896952763, -890670368, 174893958), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(896952763, -890670368, 174893958), resourceCulture);
             }
         }
         /// <summary>
@@ -417,7 +417,7 @@ namespace daltebex.MsgX {
             get {
 
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1608442845, -890670388, 174894010), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1608442845, -890670388, 174894010), resourceCulture);
             }
         }
         /// <summary>
@@ -426,7 +426,7 @@ namespace daltebex.MsgX {
         internal static string ErrorFileNotDefined {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(925129730, -890670428, 174894004), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(925129730, -890670428, 174894004), resourceCulture);
             }
         }
         /// <summary>
@@ -435,7 +435,7 @@ namespace daltebex.MsgX {
         internal static string ErrorFileNotFound {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(902081186, -890670462, 174894000), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(902081186, -890670462, 174894000), resourceCulture);
             }
         }
         /// <summary>
@@ -444,7 +444,7 @@ namespace daltebex.MsgX {
         internal static string ErrorFileNotFound2 {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1810828648, -890670500, 174894006), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1810828648, -890670500, 174894006), resourceCulture);
             }
         }
         /// <summary>
@@ -455,7 +455,7 @@ namespace daltebex.MsgX {
             get {
 
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(793754988, -890670536, 174893994), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(793754988, -890670536, 174893994), resourceCulture);
             }
         }
         /// <summary>
@@ -465,7 +465,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1391196567, -890670592, 174893986), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1391196567, -890670592, 174893986), resourceCulture);
             }
         }
         /// <summary>
@@ -475,7 +475,7 @@ namespace daltebex.MsgX {
             get {
 
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1557412105, -890670128, 174894012), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1557412105, -890670128, 174894012), resourceCulture);
             }
         }
         /// <summary>
@@ -485,7 +485,7 @@ namespace daltebex.MsgX {
             get {
 
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(919390120, -890670170, 174893990), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(919390120, -890670170, 174893990), resourceCulture);
             }
         }
         /// <summary>
@@ -496,7 +496,7 @@ namespace daltebex.MsgX {
             get {
 
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(2011021921, -890670222, 174893994), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(2011021921, -890670222, 174893994), resourceCulture);
             }
         }
         /// <summary>
@@ -505,7 +505,7 @@ namespace daltebex.MsgX {
         internal static string ErrorIMBorBeforeIMBBarcodeMissing {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1712802458, -890670278, 174894032), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1712802458, -890670278, 174894032), resourceCulture);
             }
         }
         /// <summary>
@@ -516,7 +516,7 @@ namespace daltebex.MsgX {
             get {
 
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(450157846, -890669836, 174894034), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(450157846, -890669836, 174894034), resourceCulture);
             }
         }
         /// <summary>
@@ -527,7 +527,7 @@ namespace daltebex.MsgX {
             get {
 
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(485329429, -890669900, 174894046), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(485329429, -890669900, 174894046), resourceCulture);
             }
         }
         /// <summary>
@@ -537,7 +537,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(477626319, -890669976, 174894004), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(477626319, -890669976, 174894004), resourceCulture);
             }
         }
         /// <summary>
@@ -546,7 +546,7 @@ namespace daltebex.MsgX {
         internal static string ErrorImportTypeMissing {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1249134898, -890670010, 174894014), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1249134898, -890670010, 174894014), resourceCulture);
             }
         }
         /// <summary>
@@ -555,7 +555,7 @@ namespace daltebex.MsgX {
         internal static string ErrorIncorrectInputData {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(471963612, -890670054, 174894012), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(471963612, -890670054, 174894012), resourceCulture);
             }
         }
         /// <summary>
@@ -566,7 +566,7 @@ namespace daltebex.MsgX {
             get {
 
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(2095728091, -890669592, 174894012), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(2095728091, -890669592, 174894012), resourceCulture);
             }
         }
         /// <summary>
@@ -576,7 +576,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1930989686, -890669634, 174894008), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1930989686, -890669634, 174894008), resourceCulture);
             }
         }
         /// <summary>
@@ -585,7 +585,7 @@ namespace daltebex.MsgX {
         internal static string ErrorInvalidPhoneNumberLength {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1767434731, -890669680, 174893992), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1767434731, -890669680, 174893992), resourceCulture);
             }
         }
         /// <summary>
@@ -596,7 +596,7 @@ namespace daltebex.MsgX {
             get {
 
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1955502748, -890669734, 174893990), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1955502748, -890669734, 174893990), resourceCulture);
             }
         }
         /// <summary>
@@ -606,7 +606,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(311390161, -890669786, 174893986), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(311390161, -890669786, 174893986), resourceCulture);
             }
         }
         /// <summary>
@@ -616,7 +616,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(646645745, -890669322, 174894000), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(646645745, -890669322, 174894000), resourceCulture);
             }
         }
         /// <summary>
@@ -626,7 +626,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1224030350, -890669360, 174894036), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1224030350, -890669360, 174894036), resourceCulture);
             }
         }
         /// <summary>
@@ -636,7 +636,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1409448868, -890669426, 174893988), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1409448868, -890669426, 174893988), resourceCulture);
             }
         }
         /// <summary>
@@ -645,7 +645,7 @@ namespace daltebex.MsgX {
         internal static string ErrorIsLocked {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(12768716, -890669484, 174893960), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(12768716, -890669484, 174893960), resourceCulture);
             }
         }
         /// <summary>
@@ -655,7 +655,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1538937569, -890669506, 174894004), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1538937569, -890669506, 174894004), resourceCulture);
             }
         }
         /// <summary>
@@ -665,7 +665,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(406179842, -890669548, 174894034), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(406179842, -890669548, 174894034), resourceCulture);
             }
         }
         /// <summary>
@@ -675,7 +675,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(774506806, -890669100, 174893986), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(774506806, -890669100, 174893986), resourceCulture);
             }
         }
         /// <summary>
@@ -684,7 +684,7 @@ namespace daltebex.MsgX {
         internal static string ErrorLoginIDInactive {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(416745784, -890669148, 174894010), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(416745784, -890669148, 174894010), resourceCulture);
             }
         }
         /// <summary>
@@ -694,7 +694,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(652725663, -890669188, 174893988), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(652725663, -890669188, 174893988), resourceCulture);
             }
         }
         /// <summary>
@@ -704,7 +704,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(180228780, -890669238, 174894002), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(180228780, -890669238, 174894002), resourceCulture);
             }
         }
         /// <summary>
@@ -713,7 +713,7 @@ namespace daltebex.MsgX {
         internal static string ErrorLogoffForced {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(619711732, -890669270, 174894000), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(619711732, -890669270, 174894000), resourceCulture);
             }
         }
         /// <summary>
@@ -722,7 +722,7 @@ namespace daltebex.MsgX {
         internal static string ErrorLowBattery {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(950031101, -890669308, 174893964), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(950031101, -890669308, 174893964), resourceCulture);
             }
         }
         /// <summary>
@@ -733,7 +733,7 @@ namespace daltebex.MsgX {
             get {
 
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(832927676, -890681110, 174893990), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(832927676, -890681110, 174893990), resourceCulture);
             }
         }
         /// <summary>
@@ -743,7 +743,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(303584600, -890681162, 174894008), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(303584600, -890681162, 174894008), resourceCulture);
             }
         }
         /// <summary>
@@ -753,7 +753,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1562228968, -890681208, 174893984), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1562228968, -890681208, 174893984), resourceCulture);
             }
         }
         /// <summary>
@@ -763,7 +763,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1217095119, -890681254, 174893984), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1217095119, -890681254, 174893984), resourceCulture);
             }
         }
         /// <summary>
@@ -773,7 +773,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1313922761, -890681308, 174894006), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1313922761, -890681308, 174894006), resourceCulture);
             }
         }
         /// <summary>
@@ -783,7 +783,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1936843931, -890681344, 174893996), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1936843931, -890681344, 174893996), resourceCulture);
             }
         }
         /// <summary>
@@ -793,7 +793,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(974620624, -890680890, 174894000), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(974620624, -890680890, 174894000), resourceCulture);
             }
         }
         /// <summary>
@@ -803,7 +803,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(867302076, -890680928, 174893964), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(867302076, -890680928, 174893964), resourceCulture);
             }
         }
         /// <summary>
@@ -813,7 +813,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(654410752, -890680954, 174893960), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(654410752, -890680954, 174893960), resourceCulture);
             }
         }
         /// <summary>
@@ -823,7 +823,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(134414965, -890680984, 174893990), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(134414965, -890680984, 174893990), resourceCulture);
             }
         }
         /// <summary>
@@ -833,7 +833,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1178461026, -890681036, 174894002), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1178461026, -890681036, 174894002), resourceCulture);
             }
         }
         /// <summary>
@@ -843,7 +843,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(114841440, -890681068, 174894014), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(114841440, -890681068, 174894014), resourceCulture);
             }
         }
         /// <summary>
@@ -853,7 +853,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(400708200, -890680600, 174893996), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(400708200, -890680600, 174893996), resourceCulture);
             }
         }
         /// <summary>
@@ -863,7 +863,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(477826044, -890680658, 174893994), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(477826044, -890680658, 174893994), resourceCulture);
             }
         }
         /// <summary>
@@ -872,7 +872,7 @@ namespace daltebex.MsgX {
         internal static string ErrorOverWeight {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(2142905009, -890680714, 174893964), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(2142905009, -890680714, 174893964), resourceCulture);
             }
         }
         /// <summary>
@@ -882,7 +882,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1696018910, -890680748, 174894008), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1696018910, -890680748, 174894008), resourceCulture);
             }
         }
         /// <summary>
@@ -892,7 +892,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1599032197, -890680786, 174894014), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1599032197, -890680786, 174894014), resourceCulture);
             }
         }
         /// <summary>
@@ -902,7 +902,7 @@ namespace daltebex.MsgX {
 
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(48275380, -890680830, 174894010), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(48275380, -890680830, 174894010), resourceCulture);
             }
         }
         /// <summary>
@@ -911,7 +911,7 @@ namespace daltebex.MsgX {
         internal static string ErrorPasswordIncorrect {
             get {
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(43113442, -890680358, 174894014), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(43113442, -890680358, 174894014), resourceCulture);
             }
         }
         /// <summary>
@@ -922,7 +922,7 @@ namespace daltebex.MsgX {
             get {
 
                 return
-                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(17830458, -890680402, 174893994), d);
+                    ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(17830458, -890680402, 174893994), resourceCulture);
             }
         }
     }

@@ -11,707 +11,707 @@ namespace daltebex.MsgX {
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorPersistenceMainManagerAlreadyInitialized {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1356818888, -890680458, 174894024), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1356818888, -890680458, 174894024), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorPersistenceMainManagerNotInitialized {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1948203016, -890680552, 174894016), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1948203016, -890680552, 174894016), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorPrinterNotFound {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1761486457, -890680118, 174894010), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1761486457, -890680118, 174894010), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorQueueFieldNumberInputArray {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1758783134, -890680158, 174893996), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1758783134, -890680158, 174893996), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorReadingExcelDocument {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1159013421, -890680224, 174893984), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1159013421, -890680224, 174893984), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorReadingFromUSB {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(251040038, -890680270, 174894004), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(251040038, -890680270, 174894004), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorReadingSqlServer {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(706870839, -890680312, 174894008), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(706870839, -890680312, 174894008), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorReadingXMLDocument {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(688302234, -890679838, 174894012), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(688302234, -890679838, 174894012), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorRegistrationTemplateLoginManagerNoAccess {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(248294417, -890679888, 174894024), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(248294417, -890679888, 174894024), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorRegistrationTemplateLoginManagerNoRights {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1509028737, -890679974, 174894024), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1509028737, -890679974, 174894024), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorReportWasSent {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1977103960, -890679556, 174894006), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1977103960, -890679556, 174894006), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorrNoYetImplemented {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1192424197, -890679592, 174894014), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1192424197, -890679592, 174894014), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorSaveRejected {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(655522390, -890679636, 174894000), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(655522390, -890679636, 174894000), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorSavingExcelDocument {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1143426792, -890679666, 174893986), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1143426792, -890679666, 174893986), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorSavingFailed {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1094407720, -890679714, 174894000), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1094407720, -890679714, 174894000), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorSavingXMLDocument {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1684694566, -890679752, 174894014), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1684694566, -890679752, 174894014), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorScaleResponseTimeout {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(325831834, -890679796, 174893984), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(325831834, -890679796, 174893984), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorSecGroupNotFoundException {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(698969692, -890679330, 174893998), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(698969692, -890679330, 174893998), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorSecUserNotFoundException {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(143043394, -890679390, 174893992), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(143043394, -890679390, 174893992), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorSequenceNumberMissing {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1704718122, -890679452, 174893990), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1704718122, -890679452, 174893990), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorSettingColumnSetToDataSet {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1228154443, -890679504, 174893998), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1228154443, -890679504, 174893998), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorSettingScale {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1590289296, -890683148, 174894000), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1590289296, -890683148, 174894000), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorSiteSelection {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1366992640, -890683178, 174894006), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1366992640, -890683178, 174894006), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorStateMustBe2Digits {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(812958156, -890683214, 174894012), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(812958156, -890683214, 174894012), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorsUpdatingDatabase {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1824791003, -890683264, 174894014), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1824791003, -890683264, 174894014), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorSystemHaltedNoUsers {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(725016820, -890683308, 174893986), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(725016820, -890683308, 174893986), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorTableNameCantBeEmpty {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(382945044, -890683356, 174893984), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(382945044, -890683356, 174893984), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorTare {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(556927669, -890682890, 174893952), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(556927669, -890682890, 174893952), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorUnderWeight {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(110031104, -890682912, 174894002), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(110031104, -890682912, 174894002), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorUnknownSavingError {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(788929447, -890682944, 174894012), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(788929447, -890682944, 174894012), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorUSAZipcodeMustBe5Digits {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(664044002, -890682986, 174893994), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(664044002, -890682986, 174893994), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorUserHasNoSiteAccess {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(972190107, -890683042, 174893986), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(972190107, -890683042, 174893986), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorUserIsCurrentLoggedIn {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1645837177, -890683090, 174893990), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1645837177, -890683090, 174893990), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorUserIsNowInvalid {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(970145290, -890682630, 174894008), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(970145290, -890682630, 174894008), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorValidation {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1305748836, -890682676, 174893964), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1305748836, -890682676, 174893964), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorValueNotAllowedDependent {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(664370147, -890682702, 174893992), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(664370147, -890682702, 174893992), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorValueNotAllowedMutuallyExclusive {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(254636718, -890682764, 174894040), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(254636718, -890682764, 174894040), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorValueNotValid {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1312134553, -890682834, 174894006), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1312134553, -890682834, 174894006), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorValueOutOfRange {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1767996753, -890682870, 174894010), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1767996753, -890682870, 174894010), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorValueResultOutOfRange {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(627902803, -890682398, 174893990), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(627902803, -890682398, 174893990), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorValueToLarge {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(591604244, -890682450, 174894000), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(591604244, -890682450, 174894000), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorValueToSmall {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1998330501, -890682488, 174894000), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1998330501, -890682488, 174894000), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorWereNotDefined {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(250612443, -890682518, 174894004), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(250612443, -890682518, 174894004), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorWorksheetNameMissing {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1662833870, -890682560, 174893984), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1662833870, -890682560, 174893984), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorWouldCreateDuplicate {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(943065196, -890682606, 174893984), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(943065196, -890682606, 174893984), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ErrorZeroCountsTooLow {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1696478124, -890682148, 174894008), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1696478124, -890682148, 174894008), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ExecutableFileFilterCondition {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1169758553, -890682186, 174893992), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1169758553, -890682186, 174893992), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string ExistingValueIs {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(902809551, -890682248, 174893964), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(902809551, -890682248, 174893964), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string FileStructureIncorrect {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(827126019, -890682274, 174894014), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(827126019, -890682274, 174894014), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string For {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(2103245018, -890682318, 174893972), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(2103245018, -890682318, 174893972), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string g {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1874338036, -890682328, 174893968), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1874338036, -890682328, 174893968), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string GrandTotal {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(194058745, -890682326, 174893958), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(194058745, -890682326, 174893958), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string HelpApplicationExecutable {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(476917922, -890682346, 174893984), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(476917922, -890682346, 174893984), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string http {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(50931719, -890681888, 174893978), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(50931719, -890681888, 174893978), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string Input {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1575954494, -890681896, 174893976), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1575954494, -890681896, 174893976), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string IntlRatesCalcName {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(469912040, -890681902, 174894000), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(469912040, -890681902, 174894000), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string IntlRatesCalcPostcardsAerogrammes {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(949048504, -890681940, 174894032), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(949048504, -890681940, 174894032), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string IntlRatesCalcRequestTemplate {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1383473405, -890682002, 174893994), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1383473405, -890682002, 174893994), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string IntlRatesCalcUseScale {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1711507826, -890682058, 174894008), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1711507826, -890682058, 174894008), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string IRCNoWeightSpecified {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(936577001, -890682104, 174894010), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(936577001, -890682104, 174894010), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string Item {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(303435330, -890681632, 174893978), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(303435330, -890681632, 174893978), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string Job {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1860351793, -890681640, 174893972), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1860351793, -890681640, 174893972), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string kg {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(210041802, -890681642, 174893974), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(210041802, -890681642, 174893974), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string LabelCity {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1169773625, -890681646, 174893952), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1169773625, -890681646, 174893952), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string LabelState {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(476589679, -890681668, 174893958), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(476589679, -890681668, 174893958), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string LB {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1373274125, -890681688, 174893974), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1373274125, -890681688, 174893974), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string Line1 {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(2131014747, -890681692, 174893976), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(2131014747, -890681692, 174893976), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string Line4 {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(53641116, -890681698, 174893976), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(53641116, -890681698, 174893976), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string Line5 {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(475948340, -890681712, 174893976), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(475948340, -890681712, 174893976), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string LOCKED {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(128786165, -890681718, 174893982), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(128786165, -890681718, 174893982), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string LoginID {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1934112712, -890681730, 174893980), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1934112712, -890681730, 174893980), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string MailDatImportProfile {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(790723248, -890681748, 174894010), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(790723248, -890681748, 174894010), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string MailProfitsCalculatorName {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1513827514, -890681788, 174893984), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1513827514, -890681788, 174893984), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string MailTo {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1227120062, -890681834, 174893982), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1227120062, -890681834, 174893982), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string Management {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1548452166, -890681846, 174893958), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1548452166, -890681846, 174893958), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string MappingsFile {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(2082787189, -890681354, 174893962), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(2082787189, -890681354, 174893962), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string Message {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(902075653, -890681378, 174893980), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(902075653, -890681378, 174893980), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string Month {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1214942849, -890681396, 174893976), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1214942849, -890681396, 174893976), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string Moving {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(305263888, -890681402, 174893982), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(305263888, -890681402, 174893982), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string MPC_1000Pieces {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1840851454, -890681414, 174893966), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1840851454, -890681414, 174893966), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string MPC_AllPieces {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1267239914, -890681442, 174893960), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1267239914, -890681442, 174893960), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string MPC_ALoss {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1192248212, -890681472, 174893952), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1192248212, -890681472, 174893952), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string MPC_CostOf {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(368203234, -890681486, 174893958), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(368203234, -890681486, 174893958), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string MPC_CostOfFulfillment {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(792540405, -890681506, 174894008), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(792540405, -890681506, 174894008), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string MPC_CostOfProductSold {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(626603874, -890681552, 174894008), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(626603874, -890681552, 174894008), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string MPC_CostOfSingleReturn {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(838249401, -890681590, 174894014), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(838249401, -890681590, 174894014), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string MPC_CostPerPiece {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(126909609, -890677026, 174894002), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(126909609, -890677026, 174894002), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string MPC_CostPerThousand {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1157828258, -890677058, 174894004), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1157828258, -890677058, 174894004), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string MPC_DirectMailCosts {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1106301339, -890677100, 174894004), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1106301339, -890677100, 174894004), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string MPC_DMC_Prompt1 {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1271308236, -890677134, 174893964), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1271308236, -890677134, 174893964), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string MPC_DMC_Prompt2 {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(16048891, -890677168, 174893964), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(16048891, -890677168, 174893964), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string MPC_DMC_Prompt3 {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1453985376, -890677194, 174893964), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1453985376, -890677194, 174893964), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string MPC_Dollar_Mailing {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1109838038, -890677228, 174894006), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1109838038, -890677228, 174894006), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string MPC_Dollar_Overall {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1602304312, -890676752, 174894006), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1602304312, -890676752, 174894006), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string MPC_Dollar_Piece {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(759840577, -890676788, 174894002), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(759840577, -890676788, 174894002), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string MPC_Dollar_Return {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1584248466, -890676820, 174894000), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1584248466, -890676820, 174894000), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string MPC_Dollar_Sale {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1283744523, -890676850, 174893964), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1283744523, -890676850, 174893964), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string MPC_GenByEachSale {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(793506385, -890676884, 174894000), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(793506385, -890676884, 174894000), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string MPC_GrossProfit {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1755834927, -890676914, 174893964), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1755834927, -890676914, 174893964), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string MPC_GrossRev {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1281903534, -890676948, 174893962), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(1281903534, -890676948, 174893962), resourceCulture);
             }
         }
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal static string MPC_Loss {
             get {
-                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(441217, -890676972, 174893954), d);
+                return ResourceManager.GetString(ResourceKeyDecoder.DecodeResourceKey(441217, -890676972, 174893954), resourceCulture);
             }
         }
     }

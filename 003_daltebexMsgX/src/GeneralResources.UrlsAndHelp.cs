@@ -7,595 +7,595 @@ namespace daltebex.MsgX
         
         internal static string Sleeping {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lSleeping"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lSleeping"), resourceCulture);
             }
         }
         
         internal static string Stable {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lStable"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lStable"), resourceCulture);
             }
         }
         
         internal static string Status {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lStatus"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lStatus"), resourceCulture);
             }
         }
         
         internal static string Templates {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lTemplates"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lTemplates"), resourceCulture);
             }
         }
         
         internal static string TheDifferenceIs {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lTheDifferenceIs"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lTheDifferenceIs"), resourceCulture);
             }
         }
         
         internal static string ThereIsNoDifference {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lThereIsNoDifference"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lThereIsNoDifference"), resourceCulture);
             }
         }
         
         internal static string Total {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lTotal"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lTotal"), resourceCulture);
             }
         }
         
         internal static string Totals {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lTotals"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lTotals"), resourceCulture);
             }
         }
         
         internal static string Type {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lType"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lType"), resourceCulture);
             }
         }
         
         internal static string TypeSettings {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lTypeSettings"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lTypeSettings"), resourceCulture);
             }
         }
         
         internal static string Unknown {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUnknown"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUnknown"), resourceCulture);
             }
         }
         
         internal static string URL_CPL_Help {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURL_CPL_Help"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURL_CPL_Help"), resourceCulture);
             }
         }
         
         internal static string URL_PBC_Help {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURL_PBC_Help"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURL_PBC_Help"), resourceCulture);
             }
         }
         
         internal static string URLDatMail {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURLDatMail"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURLDatMail"), resourceCulture);
             }
         }
         
         internal static string URLDropShipIT {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURLDropShipIT"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURLDropShipIT"), resourceCulture);
             }
         }
         
         internal static string URLLearningCenter {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURLLearningCenter"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURLLearningCenter"), resourceCulture);
             }
         }
         
         internal static string URLMakeASuggestion {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURLMakeASuggestion"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURLMakeASuggestion"), resourceCulture);
             }
         }
         
         internal static string URLPostmaster {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURLPostmaster"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURLPostmaster"), resourceCulture);
             }
         }
         
         internal static string URLPPP {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURLPPP"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURLPPP"), resourceCulture);
             }
         }
         
         internal static string URLSoftwareForMailing {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURLSoftwareForMailing"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURLSoftwareForMailing"), resourceCulture);
             }
         }
         
         internal static string URLSoftwareForShipping {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURLSoftwareForShipping"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURLSoftwareForShipping"), resourceCulture);
             }
         }
         
         internal static string URLSupport {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURLSupport"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURLSupport"), resourceCulture);
             }
         }
         
         internal static string URLUSPSOnline {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURLUSPSOnline"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURLUSPSOnline"), resourceCulture);
             }
         }
         
         internal static string URLDalteBexInc {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURLDalteBexInc"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURLDalteBexInc"), resourceCulture);
             }
         }
         
         internal static string URLYahooMapItEpilog {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURLYahooMapItEpilog"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURLYahooMapItEpilog"), resourceCulture);
             }
         }
         
         internal static string URLYahooMapItProlog {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURLYahooMapItProlog"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lURLYahooMapItProlog"), resourceCulture);
             }
         }
         
         internal static string USPSAPIRequestError {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSAPIRequestError"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSAPIRequestError"), resourceCulture);
             }
         }
         
         internal static string USPSCityStateLookupRequestTemplate {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSCityStateLookupRequestTemplate"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSCityStateLookupRequestTemplate"), resourceCulture);
             }
         }
         
         internal static string USPSCityStateLookupZipTemplate {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSCityStateLookupZipTemplate"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSCityStateLookupZipTemplate"), resourceCulture);
             }
         }
         
         internal static string USPSCustomsCN22Request {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSCustomsCN22Request"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSCustomsCN22Request"), resourceCulture);
             }
         }
         
         internal static string USPSCustomsCN22RequestXML {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSCustomsCN22RequestXML"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSCustomsCN22RequestXML"), resourceCulture);
             }
         }
         
         internal static string USPSCustomsCP72Request {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSCustomsCP72Request"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSCustomsCP72Request"), resourceCulture);
             }
         }
         
         internal static string USPSNonSecureRequestTemplate {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSNonSecureRequestTemplate"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSNonSecureRequestTemplate"), resourceCulture);
             }
         }
         
         internal static string USPSSampleRequestNotSupported {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSSampleRequestNotSupported"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSSampleRequestNotSupported"), resourceCulture);
             }
         }
         
         internal static string USPSSecureRequestTemplate {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSSecureRequestTemplate"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSSecureRequestTemplate"), resourceCulture);
             }
         }
         
         internal static string USPSSecureServer {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSSecureServer"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSSecureServer"), resourceCulture);
             }
         }
         
         internal static string USPSSecureServerURI {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSSecureServerURI"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSSecureServerURI"), resourceCulture);
             }
         }
         
         internal static string USPSToolNotSupported {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSToolNotSupported"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSToolNotSupported"), resourceCulture);
             }
         }
         
         internal static string USPSTrackConfirmIDTemplate {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSTrackConfirmIDTemplate"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSTrackConfirmIDTemplate"), resourceCulture);
             }
         }
         
         internal static string USPSTrackConfirmRequestTemplate {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSTrackConfirmRequestTemplate"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSTrackConfirmRequestTemplate"), resourceCulture);
             }
         }
         
         internal static string USPSZipLookupAddrTemplate {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSZipLookupAddrTemplate"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSZipLookupAddrTemplate"), resourceCulture);
             }
         }
         
         internal static string USPSZipLookupRequestTemplate {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSZipLookupRequestTemplate"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lUSPSZipLookupRequestTemplate"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_AddressCheckCalculator {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_AddressCheckCalculator"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_AddressCheckCalculator"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_CalendarUtiltity {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_CalendarUtiltity"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_CalendarUtiltity"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_CAPSIDSelection {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_CAPSIDSelection"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_CAPSIDSelection"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_CityManagement {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_CityManagement"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_CityManagement"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_Client {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_Client"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_Client"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_ClientMailComponent {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_ClientMailComponent"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_ClientMailComponent"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_ClientMailingAgent {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_ClientMailingAgent"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_ClientMailingAgent"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_CompletePostalLibrary {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_CompletePostalLibrary"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_CompletePostalLibrary"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_CPL {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_CPL"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_CPL"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_DateCalculator {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_DateCalculator"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_DateCalculator"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_EISPromoMaster {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_EISPromoMaster"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_EISPromoMaster"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_InstrumentMeter {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_InstrumentMeter"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_InstrumentMeter"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_InstrumentStamp {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_InstrumentStamp"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_InstrumentStamp"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_Job {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_Job"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_Job"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_JobSearch {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_JobSearch"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_JobSearch"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_JobSelection {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_JobSelection"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_JobSelection"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_JobVersionsComponents {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_JobVersionsComponents"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_JobVersionsComponents"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_MailComponentPackageSearch {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_MailComponentPackageSearch"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_MailComponentPackageSearch"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_MailComponents {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_MailComponents"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_MailComponents"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_MailComponentSearch {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_MailComponentSearch"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_MailComponentSearch"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_MailDatPane {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_MailDatPane"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_MailDatPane"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_MailDatPreferences {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_MailDatPreferences"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_MailDatPreferences"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_MailingReports {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_MailingReports"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_MailingReports"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_MailProfitsCalculator {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_MailProfitsCalculator"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_MailProfitsCalculator"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_MeasurementsConversionCalculator {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_MeasurementsConversionCalculator"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_MeasurementsConversionCalculator"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_MListsPane {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_MListsPane"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_MListsPane"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_MSM {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_MSM"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_MSM"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_MStmtEntryContainerTareDef {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_MStmtEntryContainerTareDef"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_MStmtEntryContainerTareDef"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_MStmtsPane {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_MStmtsPane"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_MStmtsPane"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_MUSPSPane {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_MUSPSPane"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_MUSPSPane"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_Names {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_Names"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_Names"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_NamesAddress {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_NamesAddress"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_NamesAddress"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_NamesCat {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_NamesCat"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_NamesCat"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_NamesEMail {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_NamesEMail"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_NamesEMail"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_NamesIdentification {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_NamesIdentification"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_NamesIdentification"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_NamesJob {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_NamesJob"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_NamesJob"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_NamesPane {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_NamesPane"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_NamesPane"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_NamesPhone {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_NamesPhone"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_NamesPhone"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_NamesRel {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_NamesRel"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_NamesRel"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_NamesSearch {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_NamesSearch"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_NamesSearch"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_NamesSelection {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_NamesSelection"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_NamesSelection"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_NamesWeb {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_NamesWeb"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_NamesWeb"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_Notes {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_Notes"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_Notes"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_PBC {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_PBC"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_PBC"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_Permit {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_Permit"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_Permit"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_PermitSearch {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_PermitSearch"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_PermitSearch"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_PermitSelection {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_PermitSelection"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_PermitSelection"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_PostalBusinessCompanion {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_PostalBusinessCompanion"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_PostalBusinessCompanion"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_PreferencesBatchReports {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_PreferencesBatchReports"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_PreferencesBatchReports"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_PreferencesEnvironment {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_PreferencesEnvironment"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_PreferencesEnvironment"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_PreferencesMailDatImport {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_PreferencesMailDatImport"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_PreferencesMailDatImport"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_PreferencesMRU {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_PreferencesMRU"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_PreferencesMRU"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_PreferencesMSMOptions {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_PreferencesMSMOptions"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_PreferencesMSMOptions"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_PreferencesMyStuff {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_PreferencesMyStuff"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_PreferencesMyStuff"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_PreferencesReportProfiles {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_PreferencesReportProfiles"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_PreferencesReportProfiles"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_ProductFeatureView {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_ProductFeatureView"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_ProductFeatureView"), resourceCulture);
             }
         }
         
         internal static string ViewHelp_ProductTag {
             get {
-                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_ProductTag"), d);
+                return ResourceManager.GetString(global::daltebex.MsgX.I18N.A_("lViewHelp_ProductTag"), resourceCulture);
             }
         }
     }

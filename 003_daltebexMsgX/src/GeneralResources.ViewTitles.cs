@@ -9,142 +9,142 @@ namespace daltebex.MsgX {
         /// </summary>
         internal static string ViewTitle_PreferencesMRU {
             get {
-                // The second argument d is passed through unchanged to every lookup in this file.
-                // Each getter must keep passing the same d, or some texts would resolve
+                // The second argument resourceCulture is passed through unchanged to every lookup.
+                // Each getter must keep passing the same culture, or some texts would resolve
                 // differently from the rest.
-                return ResourceManager.GetString("ViewTitle_PreferencesMRU", d);
+                return ResourceManager.GetString("ViewTitle_PreferencesMRU", resourceCulture);
             }
         }
         
         internal static string ViewTitle_PreferencesMSMOptions {
             get {
-                return ResourceManager.GetString("ViewTitle_PreferencesMSMOptions", d);
+                return ResourceManager.GetString("ViewTitle_PreferencesMSMOptions", resourceCulture);
             }
         }
         
         internal static string ViewTitle_PreferencesMyStuff {
             get {
-                return ResourceManager.GetString("ViewTitle_PreferencesMyStuff", d);
+                return ResourceManager.GetString("ViewTitle_PreferencesMyStuff", resourceCulture);
             }
         }
         
         internal static string ViewTitle_PreferencesReportProfiles {
             get {
-                return ResourceManager.GetString("ViewTitle_PreferencesReportProfiles", d);
+                return ResourceManager.GetString("ViewTitle_PreferencesReportProfiles", resourceCulture);
             }
         }
         
         internal static string ViewTitle_ProductFeatureView {
             get {
-                return ResourceManager.GetString("ViewTitle_ProductFeatureView", d);
+                return ResourceManager.GetString("ViewTitle_ProductFeatureView", resourceCulture);
             }
         }
         
         internal static string ViewTitle_ProductTag {
             get {
-                return ResourceManager.GetString("ViewTitle_ProductTag", d);
+                return ResourceManager.GetString("ViewTitle_ProductTag", resourceCulture);
             }
         }
         
         internal static string ViewTitle_Publication {
             get {
-                return ResourceManager.GetString("ViewTitle_Publication", d);
+                return ResourceManager.GetString("ViewTitle_Publication", resourceCulture);
             }
         }
         
         internal static string ViewTitle_RegistrationTemplateManager {
             get {
-                return ResourceManager.GetString("ViewTitle_RegistrationTemplateManager", d);
+                return ResourceManager.GetString("ViewTitle_RegistrationTemplateManager", resourceCulture);
             }
         }
         
         internal static string ViewTitle_RegistrationUserManager {
             get {
-                return ResourceManager.GetString("ViewTitle_RegistrationUserManager", d);
+                return ResourceManager.GetString("ViewTitle_RegistrationUserManager", resourceCulture);
             }
         }
         
         internal static string ViewTitle_RegTemplateView {
             get {
-                return ResourceManager.GetString("ViewTitle_RegTemplateView", d);
+                return ResourceManager.GetString("ViewTitle_RegTemplateView", resourceCulture);
             }
         }
         
         internal static string ViewTitle_RegUserView {
             get {
-                return ResourceManager.GetString("ViewTitle_RegUserView", d);
+                return ResourceManager.GetString("ViewTitle_RegUserView", resourceCulture);
             }
         }
         
         internal static string ViewTitle_Salesperson {
             get {
-                return ResourceManager.GetString("ViewTitle_Salesperson", d);
+                return ResourceManager.GetString("ViewTitle_Salesperson", resourceCulture);
             }
         }
         
         internal static string ViewTitle_ScaleCompanion {
             get {
-                return ResourceManager.GetString("ViewTitle_ScaleCompanion", d);
+                return ResourceManager.GetString("ViewTitle_ScaleCompanion", resourceCulture);
             }
         }
         
         internal static string ViewTitle_SecGroup {
             get {
-                return ResourceManager.GetString("ViewTitle_SecGroup", d);
+                return ResourceManager.GetString("ViewTitle_SecGroup", resourceCulture);
             }
         }
         
         internal static string ViewTitle_SecPgmRights {
             get {
-                return ResourceManager.GetString("ViewTitle_SecPgmRights", d);
+                return ResourceManager.GetString("ViewTitle_SecPgmRights", resourceCulture);
             }
         }
         
         internal static string ViewTitle_SecurityPane {
             get {
-                return ResourceManager.GetString("ViewTitle_SecurityPane", d);
+                return ResourceManager.GetString("ViewTitle_SecurityPane", resourceCulture);
             }
         }
         
         internal static string ViewTitle_SecUser {
             get {
-                return ResourceManager.GetString("ViewTitle_SecUser", d);
+                return ResourceManager.GetString("ViewTitle_SecUser", resourceCulture);
             }
         }
         
         internal static string ViewTitle_SecUserConnection {
             get {
-                return ResourceManager.GetString("ViewTitle_SecUserConnection", d);
+                return ResourceManager.GetString("ViewTitle_SecUserConnection", resourceCulture);
             }
         }
         
         internal static string ViewTitle_SiteSelection {
             get {
-                return ResourceManager.GetString("ViewTitle_SiteSelection", d);
+                return ResourceManager.GetString("ViewTitle_SiteSelection", resourceCulture);
             }
         }
         
         internal static string ViewTitle_SystemPreferences {
             get {
-                return ResourceManager.GetString("ViewTitle_SystemPreferences", d);
+                return ResourceManager.GetString("ViewTitle_SystemPreferences", resourceCulture);
             }
         }
         
         internal static string ViewTitle_SystemPreferencesMSM {
             get {
-                return ResourceManager.GetString("ViewTitle_SystemPreferencesMSM", d);
+                return ResourceManager.GetString("ViewTitle_SystemPreferencesMSM", resourceCulture);
             }
         }
         
         internal static string ViewTitle_UserPreferences {
             get {
-                return ResourceManager.GetString("ViewTitle_UserPreferences", d);
+                return ResourceManager.GetString("ViewTitle_UserPreferences", resourceCulture);
             }
         }
         
         internal static string ViewTitle_WBIProgramManagement {
             get {
-                return ResourceManager.GetString("ViewTitle_WBIProgramManagement", d);
+                return ResourceManager.GetString("ViewTitle_WBIProgramManagement", resourceCulture);
             }
         }
         
@@ -154,13 +154,13 @@ namespace daltebex.MsgX {
         /// </summary>
         internal static string ViewTitle_wsContractFast {
             get {
-                return ResourceManager.GetString("ViewTitle_wsContractFast", d);
+                return ResourceManager.GetString("ViewTitle_wsContractFast", resourceCulture);
             }
         }
         
         internal static string ViewTitle_wsContractPostalOne {
             get {
-                return ResourceManager.GetString("ViewTitle_wsContractPostalOne", d);
+                return ResourceManager.GetString("ViewTitle_wsContractPostalOne", resourceCulture);
             }
         }
         
@@ -171,19 +171,19 @@ namespace daltebex.MsgX {
         /// </summary>
         internal static string ViewTitle_XTableManagement {
             get {
-                return ResourceManager.GetString("ViewTitle_XTableManagement", d);
+                return ResourceManager.GetString("ViewTitle_XTableManagement", resourceCulture);
             }
         }
         
         internal static string ViewTitle_XTableManagement_All {
             get {
-                return ResourceManager.GetString("ViewTitle_XTableManagement_All", d);
+                return ResourceManager.GetString("ViewTitle_XTableManagement_All", resourceCulture);
             }
         }
         
         internal static string ViewTitle_XTableManagement_AllItems {
             get {
-                return ResourceManager.GetString("ViewTitle_XTableManagement_AllItems", d);
+                return ResourceManager.GetString("ViewTitle_XTableManagement_AllItems", resourceCulture);
             }
         }
         
@@ -193,7 +193,7 @@ namespace daltebex.MsgX {
         /// </summary>
         internal static string WakingUp {
             get {
-                return ResourceManager.GetString("WakingUp", d);
+                return ResourceManager.GetString("WakingUp", resourceCulture);
             }
         }
         
@@ -204,31 +204,31 @@ namespace daltebex.MsgX {
         /// </summary>
         internal static string WarningAddressVerification {
             get {
-                return ResourceManager.GetString("WarningAddressVerification", d);
+                return ResourceManager.GetString("WarningAddressVerification", resourceCulture);
             }
         }
         
         internal static string WarningFeatureNotAvailable {
             get {
-                return ResourceManager.GetString("WarningFeatureNotAvailable", d);
+                return ResourceManager.GetString("WarningFeatureNotAvailable", resourceCulture);
             }
         }
         
         internal static string WarningPersistenceHasNoChanges {
             get {
-                return ResourceManager.GetString("WarningPersistenceHasNoChanges", d);
+                return ResourceManager.GetString("WarningPersistenceHasNoChanges", resourceCulture);
             }
         }
         
         internal static string WarningProductFeaturesUpdated {
             get {
-                return ResourceManager.GetString("WarningProductFeaturesUpdated", d);
+                return ResourceManager.GetString("WarningProductFeaturesUpdated", resourceCulture);
             }
         }
         
         internal static string Week {
             get {
-                return ResourceManager.GetString("Week", d);
+                return ResourceManager.GetString("Week", resourceCulture);
             }
         }
         
@@ -238,31 +238,31 @@ namespace daltebex.MsgX {
         /// </summary>
         internal static string DalteBexInc {
             get {
-                return ResourceManager.GetString("DalteBexInc", d);
+                return ResourceManager.GetString("DalteBexInc", resourceCulture);
             }
         }
         
         internal static string Worksheet {
             get {
-                return ResourceManager.GetString("Worksheet", d);
+                return ResourceManager.GetString("Worksheet", resourceCulture);
             }
         }
         
         internal static string XML {
             get {
-                return ResourceManager.GetString("XML", d);
+                return ResourceManager.GetString("XML", resourceCulture);
             }
         }
         
         internal static string Year {
             get {
-                return ResourceManager.GetString("Year", d);
+                return ResourceManager.GetString("Year", resourceCulture);
             }
         }
         
         internal static string YourVersion {
             get {
-                return ResourceManager.GetString("YourVersion", d);
+                return ResourceManager.GetString("YourVersion", resourceCulture);
             }
         }
         
@@ -272,13 +272,13 @@ namespace daltebex.MsgX {
         /// </summary>
         internal static string ZERO {
             get {
-                return ResourceManager.GetString("ZERO", d);
+                return ResourceManager.GetString("ZERO", resourceCulture);
             }
         }
         
         internal static string ZoneChartHeader {
             get {
-                return ResourceManager.GetString("ZoneChartHeader", d);
+                return ResourceManager.GetString("ZoneChartHeader", resourceCulture);
             }
         }
     }

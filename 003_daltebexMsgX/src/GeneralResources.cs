@@ -8,7 +8,6 @@ namespace daltebex.MsgX {
         private static System.Resources.ResourceManager resourceMan;
 
         private static System.Globalization.CultureInfo resourceCulture;
-        private static System.Globalization.CultureInfo d { get { return resourceCulture; } }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static System.Resources.ResourceManager ResourceManager {
