@@ -106,11 +106,11 @@ namespace daltebex.CommonX.UnhandledExceptionHandler
 		/// </remarks>
 		public Dialog( Exception exception, String appName, bool showDetails)
 		{
-			component_GeneratedSupportCode();
-			activeclass_conversionconstructor_3_V2(exception, appName, showDetails);
+			InitializeComponent();
+			InitializeFields(exception, appName, showDetails);
 		}
 
-		protected void activeclass_conversionconstructor_3_V2(Exception exception, String appName, bool showDetails)
+		protected void InitializeFields(Exception exception, String appName, bool showDetails)
 		{
 			mException = exception;
 			mReport = exception.ToString();
@@ -193,7 +193,7 @@ namespace daltebex.CommonX.UnhandledExceptionHandler
 			base.Dispose(disposing); 
 		}
 
-		private void component_GeneratedSupportCode()
+		private void InitializeComponent()
 		{
 			this.Load += Form_Load;
 
