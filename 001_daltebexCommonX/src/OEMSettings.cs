@@ -43,15 +43,15 @@ namespace daltebex.CommonX
                 // loaded.
                 xmldoc.XmlResolver = null;
                 xmldoc.Load(m_File_OEMSettings);
-                XmlNodeList time_stamp = xmldoc.GetElementsByTagName("OEMOwnerName");
-                if (time_stamp.Count != 0)
+                XmlNodeList elements = xmldoc.GetElementsByTagName("OEMOwnerName");
+                if (elements.Count != 0)
                 {
-                    m_strOEMOwnerName = time_stamp[0].InnerText;
+                    m_strOEMOwnerName = elements[0].InnerText;
                 }
-                time_stamp = xmldoc.GetElementsByTagName("OEMProductName");
-                if (time_stamp.Count != 0)
+                elements = xmldoc.GetElementsByTagName("OEMProductName");
+                if (elements.Count != 0)
                 {
-                    m_strOEMProductName = time_stamp[0].InnerText;
+                    m_strOEMProductName = elements[0].InnerText;
                 }
                 bReturn = true;
             }
