@@ -23,18 +23,18 @@ namespace alviVia
         /// </summary>
         const string alviViaGuid = "{7e58b1fc-e4fc-4353-b509-2dabdd4ece71}";
         private Mutex mutex;
-        private AppDomain wbAWAMFMDomain;
+        private AppDomain currentDomain;
         private WindowPresenterBase<MainWindow> mainWindow = null;
         protected override void OnStartup(StartupEventArgs e)
         {
             base.OnStartup(e);
 
-            wbAWAMFMDomain = AppDomain.CurrentDomain;
+            currentDomain = AppDomain.CurrentDomain;
             // Logging is configured first so that the unhandled-exception handler and the
             // second-instance exit both already write to the log files.
             CreateNLogConfig();
 
-            wbAWAMFMDomain.UnhandledException += wbAWAMFMDomainDomainUnhandledException;
+            currentDomain.UnhandledException += CurrentDomainUnhandledException;
 
             bool createdNew;
             // The field keeps the owned mutex referenced for the whole run. If only a local held
@@ -122,7 +122,7 @@ namespace alviVia
             logger.Debug("NLog configuration is created");
         }
 
-        void wbAWAMFMDomainDomainUnhandledException(object sender, UnhandledExceptionEventArgs e)
+        void CurrentDomainUnhandledException(object sender, UnhandledExceptionEventArgs e)
         {
             // The entry is logged before the blocking dialog, so it is recorded even if the
             // process ends while the dialog is open.
