@@ -59,7 +59,7 @@ namespace alviVia
                 }
                 mainWindow.Show();
             });
-            var closeCommand = new MenuItem
+            var exitMenuItem = new MenuItem
             {
                 Header = "Exit",
                 Command = new DelegateCommand(p =>
@@ -83,7 +83,7 @@ namespace alviVia
                 Command = showMainWindow
             };
             trayIcon.ContextMenu.Items.Add(mainMenuItem);
-            trayIcon.ContextMenu.Items.Add(closeCommand);
+            trayIcon.ContextMenu.Items.Add(exitMenuItem);
             trayIcon.DoubleClickCommand = showMainWindow;
             trayIcon.Icon = wbMailDrop.Properties.Resources.maildrop;
         }
