@@ -26,12 +26,12 @@ namespace alviVia
         /// The overlay is hidden here as well as on DragLeave, so it does not stay visible after a
         /// completed drop.
         /// </summary>
-        private void Window_Drop_1(object sender, DragEventArgs e)
+        private void MainWindow_Drop(object sender, DragEventArgs e)
         {
             dropTargetGrid.Visibility = Visibility.Hidden;
         }
 
-        private void Button_Click_1(object sender, RoutedEventArgs e)
+        private void CloseButton_Click(object sender, RoutedEventArgs e)
         {
             this.Close();
         }
