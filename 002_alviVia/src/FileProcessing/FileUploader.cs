@@ -8,7 +8,7 @@ namespace alviVia.FileProcessing
     /// <summary>
     /// Copies the item into TargetFolder: a zip by itself, a header with every same-name file
     /// beside it whose extension is a Mail.dat one. The copy goes in chunks, raising CopiedBytes as
-    /// it goes, and stops through CancelationToken between chunks.
+    /// it goes, and stops through CancellationSource between chunks.
     /// </summary>
     public class FileUploader : FileUploaderBase
     {
@@ -26,7 +26,7 @@ namespace alviVia.FileProcessing
                     int read;
                     while ((read = input.Read(buffer, 0, buffer.Length)) > 0)
                     {
-                        CancelationToken.Token.ThrowIfCancellationRequested();
+                        CancellationSource.Token.ThrowIfCancellationRequested();
                         output.Write(buffer, 0, read);
                         copied += read;
                         CopiedBytes = copied;

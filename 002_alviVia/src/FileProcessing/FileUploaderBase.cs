@@ -184,7 +184,7 @@ namespace alviVia.FileProcessing
             }
         }
 
-        protected CancellationTokenSource CancelationToken { get; private set; }
+        protected CancellationTokenSource CancellationSource { get; private set; }
 
         public string StatusText
         {
@@ -211,7 +211,7 @@ namespace alviVia.FileProcessing
             IsCopying = true;
             IsFailed = false;
             CopiedBytes = 0;
-            CancelationToken = new CancellationTokenSource();
+            CancellationSource = new CancellationTokenSource();
             StatusText = "Copying...";
 
             return await Task.Run(() =>
@@ -221,10 +221,10 @@ namespace alviVia.FileProcessing
                 {
                     // A cancel that arrives before the work starts ends as Canceled without
                     // running OnCopy.
-                    CancelationToken.Token.ThrowIfCancellationRequested();
+                    CancellationSource.Token.ThrowIfCancellationRequested();
                     result = OnCopy();
                     // Cleared so that a CancelUpload arriving after completion does nothing.
-                    CancelationToken = null;
+                    CancellationSource = null;
                     // A copy that returns false did not succeed.
                     IsFailed = !result;
                     StatusText = result ? "Successful" : "Failed";
@@ -262,10 +262,10 @@ namespace alviVia.FileProcessing
         public void CancelUpload()
         {
             // Read once, as the worker may clear it at any moment.
-            var cancelationToken = CancelationToken;
-            if (cancelationToken != null)
+            var cancellationSource = CancellationSource;
+            if (cancellationSource != null)
             {
-                cancelationToken.Cancel();
+                cancellationSource.Cancel();
             }
         }
 
