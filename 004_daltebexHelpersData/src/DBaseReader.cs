@@ -970,7 +970,7 @@ namespace daltebex.Helpers.Data
             try
             {
                 recordsArray = new ArrayList();
-                List<byte[]> recordAsByteArray = tempSeparateOutRecordsFromFile();
+                List<byte[]> recordAsByteArray = SeparateOutRecordsFromFile();
 
                 List<string> tempCollection = new List<string>();
 
@@ -1090,7 +1090,7 @@ namespace daltebex.Helpers.Data
         /// Example: with a header of 213 and a record length of 50, bytes 213 to 262 form the first
         /// record. A trailing partial block is dropped, so any end-of-file byte is ignored.
         /// </summary>
-        private List<byte[]> tempSeparateOutRecordsFromFile()
+        private List<byte[]> SeparateOutRecordsFromFile()
         {
             IEnumerator fileBE = fileBuffer.GetEnumerator();
 
