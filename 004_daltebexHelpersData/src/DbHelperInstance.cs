@@ -111,13 +111,13 @@ namespace daltebex.Helpers.Data
         /// </summary>
         private void CommonInit()
         {
-            Assembly executingAssembly = Assembly.GetEntryAssembly();
+            Assembly entryAssembly = Assembly.GetEntryAssembly();
 
-            if (executingAssembly != null)
+            if (entryAssembly != null)
             {
                 // ApplicationName is left null when there is no entry assembly, for example when
                 // the code is hosted by an unmanaged process.
-                FileVersionInfo fileVersion = FileVersionInfo.GetVersionInfo(executingAssembly.Location);
+                FileVersionInfo fileVersion = FileVersionInfo.GetVersionInfo(entryAssembly.Location);
                 ApplicationNameUsingDB = Path.GetFileName(fileVersion.FileName);
             }
         }
@@ -989,10 +989,10 @@ namespace daltebex.Helpers.Data
             try
             {
                 // needed for SqlConnectionStringBuilder application name
-                Assembly executingAssembly = Assembly.GetEntryAssembly();
-                if (executingAssembly != null)
+                Assembly entryAssembly = Assembly.GetEntryAssembly();
+                if (entryAssembly != null)
                 {
-                    applicationName = executingAssembly.GetName().Name;
+                    applicationName = entryAssembly.GetName().Name;
                 }
                 msSQLMachineInstance = GetServerInstance(wbDBXmlFileFullName, instanceType);                
             }
@@ -1127,8 +1127,8 @@ namespace daltebex.Helpers.Data
                         }
                         if (!wbDbIsSet)
                         {
-                            Assembly executingAssembly = Assembly.GetEntryAssembly();
-                            if (executingAssembly != null && CheckExistsSetWBDBXMLFile(drive, Path.GetDirectoryName(executingAssembly.Location)))
+                            Assembly entryAssembly = Assembly.GetEntryAssembly();
+                            if (entryAssembly != null && CheckExistsSetWBDBXMLFile(drive, Path.GetDirectoryName(entryAssembly.Location)))
                             {
                                 wbDbIsSet = true;
                                 break;
