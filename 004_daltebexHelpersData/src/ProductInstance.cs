@@ -32,12 +32,12 @@ namespace daltebex.Helpers.Data
             set
             {
                 _instanceTypeName = value;
-                dbHelper.InstanceTypes hack;
+                dbHelper.InstanceTypes parsedType;
 
                 // An unknown name leaves the previous InstanceType in place while the name field
                 // still holds the unparsed text.
-                if (System.Enum.TryParse<dbHelper.InstanceTypes>(_instanceTypeName, out hack))
-                    _instanceType = hack;
+                if (System.Enum.TryParse<dbHelper.InstanceTypes>(_instanceTypeName, out parsedType))
+                    _instanceType = parsedType;
             }
         }
 
