@@ -21,7 +21,7 @@ namespace daltebex.Helpers.Data
             if (dbSizeStr.ToLower() == "unlimited")
                 return Int64.MaxValue;
 
-            ByteDimensions bandUnits = ByteDimensions.B;
+            ByteDimensions byteUnits = ByteDimensions.B;
             // The last two characters choose the unit, such as " B" for a plain byte count. Any
             // other ending leaves the unit as bytes. The number is the text before those two
             // characters; a space left after it is allowed by the parse.
@@ -29,19 +29,19 @@ namespace daltebex.Helpers.Data
             {
                 case "kb":
                     {
-                        bandUnits = ByteDimensions.kB;
+                        byteUnits = ByteDimensions.kB;
                         break;
                     }
 
                 case "mb":
                     {
-                        bandUnits = ByteDimensions.MB;
+                        byteUnits = ByteDimensions.MB;
                         break;
                     }
 
                 case "gb":
                     {
-                        bandUnits = ByteDimensions.GB;
+                        byteUnits = ByteDimensions.GB;
                         break;
                     }
             }
@@ -50,7 +50,7 @@ namespace daltebex.Helpers.Data
                 (Int64)
                 ByteConverter.Convert
                 (Decimal.Parse (dbSizeStr.Substring (0, dbSizeStr.Length - 2),
-                                CultureInfo.GetCultureInfo ("en-us")), bandUnits, ByteDimensions.B);
+                                CultureInfo.GetCultureInfo ("en-us")), byteUnits, ByteDimensions.B);
         }
     }
 }
