@@ -223,8 +223,8 @@ namespace daltebex.Helpers.Misc
 			decimal d = 0, q;
 			UnitClass un;
 
-			UnitClass unitTo1 = GetUnitByLabel (unitTo);
-			if (unitTo1 == null)
+			UnitClass toUnit = GetUnitByLabel (unitTo);
+			if (toUnit == null)
 				return 0.0M;
 
 			MatchCollection ms = CreateRegExp().Matches(value);
@@ -247,7 +247,7 @@ namespace daltebex.Helpers.Misc
                     {
                         continue;
                     }
-                    d += ConvertUnits(un, unitTo1,q);
+                    d += ConvertUnits(un, toUnit,q);
                 }
             }
             return d;
@@ -258,15 +258,15 @@ namespace daltebex.Helpers.Misc
         /// </summary>
         public static decimal Convert (decimal value, Misc.Unit.Weights unitFrom, Misc.Unit.Weights unitTo)
 		{
-			UnitClass unitFrom1 = GetUnitByLabel (unitFrom);
-			if (unitFrom1 == null)
+			UnitClass fromUnit = GetUnitByLabel (unitFrom);
+			if (fromUnit == null)
 				return 0.0M;
 
-			UnitClass unitTo1 = GetUnitByLabel (unitTo);
-			if (unitTo1 == null)
+			UnitClass toUnit = GetUnitByLabel (unitTo);
+			if (toUnit == null)
 				return 0.0M;
 
-			return ConvertUnits (unitFrom1, unitTo1, value);
+			return ConvertUnits (fromUnit, toUnit, value);
 		}		
 	}
 
