@@ -1,5 +1,3 @@
-using System.Net.Mail;
-
 namespace daltebex.Helpers.Misc
 {
 	/// <summary>
